@@ -1,0 +1,172 @@
+using System;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Builds, in code, the boot scene that the editor would load: the camera, the managers with what
+/// their inspector fields hold, the canvases and the prefabs handed to the object pool. Art is blank.
+/// </summary>
+public static class BootScene
+{
+	public static Transform Prefabs { get; private set; }
+
+	public static void Build()
+	{
+		Engine.Reset();
+
+		GameObject camera = new GameObject("Main Camera", typeof(Camera));
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0.0f, 10.0f, -10.0f);
+		camera.transform.LookAt(Vector3.zero);
+
+		// Prefabs sit under an inactive root, so none of them wakes up before it is copied.
+		GameObject prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		Prefabs = prefabs.transform;
+
+		Add<EventManager>("EventManager", null);
+		Add<ResourceManager>("ResourceManager", rm =>
+		{
+			rm.ViewerIcons = new Sprite[] { BlankSprite("viewer_0"), BlankSprite("viewer_1"), BlankSprite("viewer_2") };
+			rm.BGMOnSprite = BlankSprite("bgm_on");
+			rm.BGMOffSprite = BlankSprite("bgm_off");
+			rm.SFXOnSprite = BlankSprite("sfx_on");
+			rm.SFXOffSprite = BlankSprite("sfx_off");
+			rm.StudioEquippedMaterial = new Material(Shader.Find("Unlit/Color")) { name = "Studio Equipped" };
+		});
+
+		// An overlay canvas: its centre is the centre of the screen.
+		GameObject canvas3D = UI("Canvas 3D", null, typeof(Canvas));
+		canvas3D.transform.position = new Vector3(Screen.width * 0.5f, Screen.height * 0.5f, 0.0f);
+		((RectTransform)canvas3D.transform).sizeDelta = new Vector2(Screen.width, Screen.height);
+		GameObject canvasUI = UI("Canvas UI", null, typeof(Canvas));
+		GUIModalDialogue modal = BuildModalDialogue(canvasUI.transform);
+
+		Add<UIManager>("UIManager", ui =>
+		{
+			ui.RttrCanvas3D = (RectTransform)canvas3D.transform;
+			ui.ModalDialogue = modal;
+		});
+
+		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
+		{
+			pool.Prefabs.Add(BuildHealthBar());
+			pool.Prefabs.Add(BuildFloatingLabel("Floating_Health_01"));
+			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
+			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
+			pool.Prefabs.Add(BuildDonationEntry());
+		});
+	}
+
+	#region Helpers
+
+	/// <summary>
+	/// A scene object whose fields are set before it wakes up, as a scene file would give them.
+	/// </summary>
+	public static T Add<T>(string name, Action<T> setup) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		T component = go.AddComponent<T>();
+		if (setup != null)
+		{
+			setup(component);
+		}
+		go.SetActive(true);
+		return component;
+	}
+
+	public static GameObject Object(string name, Transform parent, params Type[] components)
+	{
+		GameObject go = new GameObject(name, components);
+		go.transform.SetParent(parent, false);
+		return go;
+	}
+
+	public static GameObject UI(string name, Transform parent, params Type[] components)
+	{
+		GameObject go = Object(name, parent, typeof(RectTransform));
+		foreach (Type type in components)
+		{
+			go.AddComponent(type);
+		}
+		return go;
+	}
+
+	public static Sprite BlankSprite(string name)
+	{
+		Sprite sprite = Sprite.Create(new Texture2D(32, 32), new Rect(0.0f, 0.0f, 32.0f, 32.0f), new Vector2(0.5f, 0.5f));
+		sprite.name = name;
+		return sprite;
+	}
+
+	#endregion
+
+	#region Scene Objects
+
+	private static GUIModalDialogue BuildModalDialogue(Transform canvas)
+	{
+		GameObject root = UI("Modal Dialogue", canvas);
+		UI("Background", root.transform, typeof(Image)).SetActive(false);
+		GameObject dialogue = UI("Dialogue", root.transform);
+		dialogue.SetActive(false);
+		GameObject yesNo = UI("YesNo Panel", dialogue.transform);
+		UI("YES", yesNo.transform, typeof(Image), typeof(Button));
+		UI("NO", yesNo.transform, typeof(Image), typeof(Button));
+		GameObject ok = UI("OK Panel", dialogue.transform);
+		UI("OK", ok.transform, typeof(Image), typeof(Button));
+		UI("Question", dialogue.transform, typeof(TextMeshProUGUI));
+		return root.AddComponent<GUIModalDialogue>();
+	}
+
+	#endregion
+
+	#region Prefabs
+
+	private static GameObject BuildHealthBar()
+	{
+		GameObject bar = UI("HP_Bar_01", Prefabs);
+		UI("Border", bar.transform, typeof(Image));
+		GameObject gauge = UI("Bar", bar.transform, typeof(Image));
+		((RectTransform)gauge.transform).sizeDelta = new Vector2(80.0f, 8.0f);
+		bar.AddComponent<FloatingHealthBar>();
+		return bar;
+	}
+
+	private static GameObject BuildFloatingLabel(string name)
+	{
+		GameObject label = UI(name, Prefabs, typeof(TextMeshProUGUI));
+		label.AddComponent<GUIFloating>();
+		return label;
+	}
+
+	private static GameObject BuildEffect(string name)
+	{
+		GameObject effect = Object(name, Prefabs);
+		Object("Particle", effect.transform, typeof(ParticleSystem));
+		effect.AddComponent<ParticleController>();
+		return effect;
+	}
+
+	private static GameObject BuildGachaBox(string name)
+	{
+		GameObject box = Object(name, Prefabs, typeof(EventController));
+		Object("Mesh", box.transform, typeof(Animator));
+		box.AddComponent<GachaBox>();
+		return box;
+	}
+
+	private static GameObject BuildDonationEntry()
+	{
+		GameObject entry = UI("Donation_Entry", Prefabs);
+		UI("Count", entry.transform);
+		UI("Count", entry.transform.Find("Count"), typeof(TextMeshProUGUI));
+		UI("Icon", entry.transform);
+		UI("Icon", entry.transform.Find("Icon"), typeof(Image));
+		entry.AddComponent<InGameDonationEntry>();
+		return entry;
+	}
+
+	#endregion
+}

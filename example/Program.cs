@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Does Unity's part for the boot scene: loads it, runs frames, and tells what came up.
+/// </summary>
+public static class Program
+{
+	public static void Main()
+	{
+		BootScene.Build();
+		Engine.Run(1.0f);
+
+		Console.WriteLine("Boot scene up after {0} frames ({1:0.00} s)", Time.frameCount, Time.time);
+		Console.WriteLine("EventManager: {0}", EventManager.Instance != null ? "ready" : "missing");
+		Console.WriteLine("UIManager: 3D canvas {0}x{1}, modal dialogue {2}", UIManager.Instance.RttrCanvas3D.rect.width,
+			UIManager.Instance.RttrCanvas3D.rect.height, UIManager.Instance.ModalDialogue != null ? "ready" : "missing");
+		Console.WriteLine("ObjectPoolManager: {0} prefabs", ObjectPoolManager.Instance.Prefabs.Count);
+		Console.WriteLine("ResourceManager: {0} viewer icons", ResourceManager.Instance.ViewerIcons.Length);
+	}
+}

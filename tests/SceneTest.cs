@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Every test starts on a freshly built boot scene; the engine and the managers are static, so
+/// tests run one at a time.
+/// </summary>
+public abstract class SceneTest : IDisposable
+{
+	protected SceneTest()
+	{
+		BootScene.Build();
+	}
+
+	public void Dispose()
+	{
+		Engine.Reset();
+	}
+
+	protected static void Frames(int count, float deltaTime = 0.02f)
+	{
+		for (int i = 0; i < count; ++i)
+		{
+			Engine.Step(deltaTime);
+		}
+	}
+
+	protected static void Seconds(float seconds)
+	{
+		Engine.Run(seconds);
+	}
+
+	/// <summary>The events of type T that the EventManager delivers from now on.</summary>
+	protected static List<T> Heard<T>()
+	{
+		List<T> heard = new List<T>();
+		EventManager.Instance.AddListener<T>(e => heard.Add(e));
+		return heard;
+	}
+
+	/// <summary>A pooled object, set up by the caller before OnUsed, as a spawner does.</summary>
+	protected static T Spawn<T>(string name, Action<T> setup, Transform parent = null) where T : ObjectPoolEntry
+	{
+		T entry = ObjectPoolManager.Instance.GetGameObject(name).GetComponent<T>();
+		if (setup != null)
+		{
+			setup(entry);
+		}
+		entry.OnUsed(parent);
+		return entry;
+	}
+}
