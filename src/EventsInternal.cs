@@ -17,3 +17,7 @@ public class EvntInternalUpdateHealth
 	public int Health;
 	public int MaxHealth;
 }
+
+public class EvntInternalReqDisappear
+{
+}

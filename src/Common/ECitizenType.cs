@@ -1,0 +1,9 @@
+namespace Common
+{
+	public enum ECitizenType
+	{
+		Police,
+		Hostile,
+		Peaceful,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Common
+{
+	/// <summary>
+	/// Who an explosion hurts.
+	/// </summary>
+	public enum ETargetType
+	{
+		All,
+	}
+}

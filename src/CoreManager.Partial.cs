@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// The part of CoreManager that CoreManager.cs, its event part, leans on.
+/// </summary>
+public partial class CoreManager : MonoBehaviour
+{
+	private static CoreManager _instance = null;
+
+	public static CoreManager Instance
+	{
+		get { return _instance; }
+	}
+
+	private void Awake()
+	{
+		_instance = this;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The game's rules that several scripts share.
+/// </summary>
+public static class GameLogicUtility
+{
+}
