@@ -49,6 +49,12 @@ public static class BootScene
 			ui.ModalDialogue = modal;
 		});
 
+		PlayerVehicleController vehicle = BuildPlayerVehicle("vhc_Golem_01");
+		Add<GameManager>("GameManager", gm =>
+		{
+			gm.Vehicles.Add(vehicle);
+		});
+
 		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
 		{
 			pool.Prefabs.Add(BuildHealthBar());
@@ -118,6 +124,19 @@ public static class BootScene
 		UI("OK", ok.transform, typeof(Image), typeof(Button));
 		UI("Question", dialogue.transform, typeof(TextMeshProUGUI));
 		return root.AddComponent<GUIModalDialogue>();
+	}
+
+	/// <summary>
+	/// A player's vehicle, kept out of the game until GameManager puts it in.
+	/// </summary>
+	private static PlayerVehicleController BuildPlayerVehicle(string vehicleKey)
+	{
+		GameObject vehicle = new GameObject("Vehicle " + vehicleKey, typeof(Rigidbody), typeof(BoxCollider), typeof(EventController));
+		vehicle.layer = LayerMask.NameToLayer("Player");
+		vehicle.SetActive(false);
+		PlayerVehicleController controller = vehicle.AddComponent<PlayerVehicleController>();
+		controller.DataKey = vehicleKey;
+		return controller;
 	}
 
 	#endregion

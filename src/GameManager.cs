@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -12,8 +13,72 @@ public class GameManager : MonoBehaviour
 		get { return _instance; }
 	}
 
+	// The player's vehicles that the scene holds, one per vehicle data key.
+	public List<PlayerVehicleController> Vehicles = new List<PlayerVehicleController>();
+
+	private GameObject _playerVehicle = null;
+	private PlayerVehicleController _vehicleController = null;
+
+	public GameObject PlayerVehicle
+	{
+		get { return _playerVehicle; }
+	}
+
+	public PlayerVehicleController VehicleController
+	{
+		get { return _vehicleController; }
+	}
+
 	private void Awake()
 	{
 		_instance = this;
 	}
+
+	#region Player Vehicle
+
+	/// <summary>
+	/// Puts the vehicle with that data key into the game, alone, and announces it.
+	/// </summary>
+	public void SelectPlayerVehicle(string vehicleKey)
+	{
+		_playerVehicle = null;
+		_vehicleController = null;
+
+		foreach (PlayerVehicleController vehicle in Vehicles)
+		{
+			bool selected = (vehicle.DataKey == vehicleKey);
+			vehicle.gameObject.SetActive(selected);
+			if (selected)
+			{
+				_vehicleController = vehicle;
+				_playerVehicle = vehicle.gameObject;
+			}
+		}
+
+		if (_playerVehicle == null)
+		{
+			return;
+		}
+
+		EvntGameSelectVehicle e = EventManager.Instance.GetEvent<EvntGameSelectVehicle>();
+		if (e != null)
+		{
+			e.Vehicle = _playerVehicle;
+			EventManager.Instance.TriggerEvent(e);
+		}
+	}
+
+	/// <summary>
+	/// The player's vehicle's position; the origin while none is in the game.
+	/// </summary>
+	public Vector3 GetVehiclePosition()
+	{
+		if (_playerVehicle == null)
+		{
+			return Vector3.zero;
+		}
+		return _playerVehicle.transform.position;
+	}
+
+	#endregion
 }

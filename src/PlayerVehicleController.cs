@@ -1,0 +1,6 @@
+/// <summary>
+/// The vehicle the player drives.
+/// </summary>
+public class PlayerVehicleController : VehicleController
+{
+}
