@@ -34,6 +34,11 @@ public abstract class SceneTest : IDisposable
 		Engine.Run(seconds);
 	}
 
+	protected static void AssertNear(Vector3 expected, Vector3 actual)
+	{
+		Assert.True((expected - actual).magnitude < 0.001f, "expected " + expected + ", got " + actual);
+	}
+
 	/// <summary>The events of type T that the EventManager delivers from now on.</summary>
 	protected static List<T> Heard<T>()
 	{

@@ -87,7 +87,8 @@ namespace UnityEngine
             }
             foreach (RequireComponent req in type.GetCustomAttributes<RequireComponent>(true))
             {
-                if (req.Type != null && GetComponent(req.Type) == null)
+                // A component that is itself of the required type satisfies the requirement.
+                if (req.Type != null && !req.Type.IsAssignableFrom(type) && GetComponent(req.Type) == null)
                 {
                     AddComponent(req.Type);
                 }
