@@ -47,6 +47,12 @@ public static class BootScene
 		{
 			ui.RttrCanvas3D = (RectTransform)canvas3D.transform;
 			ui.ModalDialogue = modal;
+			ui.FlashingInfos.Add(Flashing(Common.Rarity.Common, Color.white, Color.gray, 1.0f));
+			ui.FlashingInfos.Add(Flashing(Common.Rarity.Rare, new Color(0.0f, 1.0f, 1.0f, 1.0f), Color.blue, 1.5f));
+			ui.FlashingInfos.Add(Flashing(Common.Rarity.Epic, new Color(1.0f, 0.0f, 1.0f, 1.0f), new Color(0.5f, 0.0f, 0.5f, 1.0f), 2.0f));
+			ui.FlashingInfos.Add(Flashing(Common.Rarity.Legendary, Color.yellow, new Color(1.0f, 0.5f, 0.0f, 1.0f), 2.5f));
+			ui.FlashingInfos.Add(Flashing(Common.Rarity.Myth, Color.red, new Color(0.5f, 0.0f, 0.0f, 1.0f), 3.0f));
+			ui.StudioPickingColor = Color.green;
 		});
 
 		PlayerVehicleController vehicle = BuildPlayerVehicle("vhc_Golem_01");
@@ -62,6 +68,8 @@ public static class BootScene
 			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
 			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
 			pool.Prefabs.Add(BuildDonationEntry());
+			pool.Prefabs.Add(BuildStudioEquipment("Desk_ClassicB_01"));
+			pool.Prefabs.Add(BuildStudioEquipment("Chair_ClassicB_01"));
 		});
 	}
 
@@ -185,6 +193,36 @@ public static class BootScene
 		UI("Icon", entry.transform.Find("Icon"), typeof(Image));
 		entry.AddComponent<InGameDonationEntry>();
 		return entry;
+	}
+
+	#endregion
+
+	#region Studio
+
+	private static Common.FlashingInfo Flashing(Common.Rarity rarity, Color color1, Color color2, float frequency)
+	{
+		Common.FlashingInfo info = new Common.FlashingInfo();
+		info.Rarity = rarity;
+		info.FlashingColor1 = color1;
+		info.FlashingColor2 = color2;
+		info.FlashingFrequency = frequency;
+		return info;
+	}
+
+	/// <summary>
+	/// A studio piece: a mesh with its animator and a renderer of two materials.
+	/// </summary>
+	private static GameObject BuildStudioEquipment(string name)
+	{
+		GameObject piece = Object(name, Prefabs, typeof(EventController));
+		GameObject mesh = Object("Mesh", piece.transform, typeof(Animator), typeof(MeshRenderer));
+		mesh.GetComponent<MeshRenderer>().materials = new Material[]
+		{
+			new Material(Shader.Find("Standard")) { name = name + " Body" },
+			new Material(Shader.Find("Standard")) { name = name + " Trim" },
+		};
+		piece.AddComponent<StudioEquipment>();
+		return piece;
 	}
 
 	#endregion

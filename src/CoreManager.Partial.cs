@@ -10,6 +10,7 @@ using I2.Loc;
 using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.Advertisements;
+using UnityEngine.Networking;
 
 /// <summary>
 /// The part of CoreManager that CoreManager.cs, its event part, leans on: start-up, the save, the
@@ -78,6 +79,8 @@ public partial class CoreManager : MonoBehaviour
 
 	private void Start()
 	{
+		GooglePlayGames.PlayGamesPlatform.Activate();
+
 		_vehicleData = new GDEVehicleData(_save.CurrentVehicleKey);
 		CalculateUserStatus();
 
@@ -544,6 +547,47 @@ public partial class CoreManager : MonoBehaviour
 			status.AdditionalValue = 0.0f;
 			_userStatus[key] = status;
 		}
+	}
+
+	#endregion
+
+	#region Web Requests and Adbrix
+
+	/// <summary>
+	/// Posts the form as a coroutine; the callback gets the answer's text. A request that fails gets
+	/// no callback.
+	/// </summary>
+	public void Post(string uri, Dictionary<string, string> form, Action<string> callback)
+	{
+		StartCoroutine(WebRequestProcess(UnityWebRequest.Post(uri, form), callback));
+	}
+
+	/// <summary>
+	/// Like Post, for a GET request.
+	/// </summary>
+	public void Get(string url, Action<string> callback)
+	{
+		StartCoroutine(WebRequestProcess(UnityWebRequest.Get(url), callback));
+	}
+
+	private IEnumerator WebRequestProcess(UnityWebRequest request, Action<string> callback)
+	{
+		using (request)
+		{
+			yield return request.SendWebRequest();
+
+			if (!string.IsNullOrEmpty(request.error))
+			{
+				Debug.Log(request.error);
+				yield break;
+			}
+			callback(request.downloadHandler.text);
+		}
+	}
+
+	public void SendAdBrixNewUserSession(string activity)
+	{
+		IgaworksUnityAOS.IgaworksUnityPluginAOS.Adbrix.firstTimeExperience(activity);
 	}
 
 	#endregion

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Common;
 using UnityEngine;
 using UnityEngine.Events;
 
@@ -17,6 +18,10 @@ public class UIManager : MonoBehaviour
 
 	public RectTransform RttrCanvas3D;
 	public GUIModalDialogue ModalDialogue;
+
+	// How studio pieces flash while previewed, one entry per rarity, and the pulse of a picked one.
+	public List<FlashingInfo> FlashingInfos = new List<FlashingInfo>();
+	public Color StudioPickingColor;
 
 	// Health bars in use, by their owner's instance ID.
 	private readonly Dictionary<int, FloatingHealthBar> _healthBars = new Dictionary<int, FloatingHealthBar>();
@@ -70,6 +75,27 @@ public class UIManager : MonoBehaviour
 		{
 			ObjectPoolManager.Instance.ReturnGameObject(bar.gameObject);
 		}
+	}
+
+	#endregion
+
+	#region Studio
+
+	/// <summary>
+	/// False when the scene gives the rarity no flashing.
+	/// </summary>
+	public bool GetFlashingInfo(Rarity rarity, out FlashingInfo info)
+	{
+		foreach (FlashingInfo entry in FlashingInfos)
+		{
+			if (entry.Rarity == rarity)
+			{
+				info = entry;
+				return true;
+			}
+		}
+		info = new FlashingInfo();
+		return false;
 	}
 
 	#endregion

@@ -59,6 +59,11 @@ namespace UnityEngine
             return _gameObject.GetComponentInChildren<T>(includeInactive);
         }
 
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            return _gameObject.GetComponentsInChildren<T>(includeInactive);
+        }
+
         public T GetComponentInParent<T>()
         {
             return _gameObject.GetComponentInParent<T>();

@@ -189,6 +189,20 @@ namespace UnityEngine
             return default(T);
         }
 
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            List<T> result = new List<T>();
+            if (includeInactive || activeInHierarchy)
+            {
+                result.AddRange(GetComponents<T>());
+            }
+            for (int i = 0; i < _transform.childCount; ++i)
+            {
+                result.AddRange(_transform.GetChild(i).gameObject.GetComponentsInChildren<T>(includeInactive));
+            }
+            return result.ToArray();
+        }
+
         public T GetComponentInParent<T>()
         {
             for (Transform t = _transform; t != null; t = t.parent)
