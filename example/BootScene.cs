@@ -62,6 +62,9 @@ public static class BootScene
 			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
 			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
 			pool.Prefabs.Add(BuildDonationEntry());
+			pool.Prefabs.Add(BuildRegion("Region_Desert_01", "plf_desert_local_tv", "plf_oasis_live", "plf_zoofreeca_tv"));
+			pool.Prefabs.Add(BuildRegion("Region_SF_01", "plf_tatooine_tv", "plf_trooper_live", "plf_vader_stream"));
+			pool.Prefabs.Add(BuildRegion("Region_Arcade_01", "plf_8bit_live", "plf_16bitube", "plf_atarrii_tv"));
 		});
 	}
 
@@ -185,6 +188,43 @@ public static class BootScene
 		UI("Icon", entry.transform.Find("Icon"), typeof(Image));
 		entry.AddComponent<InGameDonationEntry>();
 		return entry;
+	}
+
+	/// <summary>
+	/// A region entry of the platform selection window: its buildings, and the panel with the three
+	/// unlock conditions and the activation button.
+	/// </summary>
+	private static GameObject BuildRegion(string name, params string[] platformKeys)
+	{
+		GameObject region = UI(name, Prefabs, typeof(Image));
+		GameObject buildings = UI("Buildings", region.transform);
+		foreach (string key in platformKeys)
+		{
+			GameObject building = UI(key, buildings.transform, typeof(Animator));
+			foreach (string part in new[] { "Selection", "Outline", "Active Sign", "Lock", "Sign" })
+			{
+				UI(part, building.transform);
+			}
+			GameObject progress = UI("Progress", building.transform);
+			for (int i = 1; i <= 6; ++i)
+			{
+				UI("On", UI(i.ToString(), progress.transform).transform);
+			}
+			GameObject gauge = UI("Gauge", progress.transform);
+			((RectTransform)UI("Current", gauge.transform, typeof(Image)).transform).sizeDelta = new Vector2(200.0f, 20.0f);
+			UI("Count", gauge.transform, typeof(TextMeshProUGUI));
+			building.AddComponent<PlatformBuilding>().DataKey = key;
+		}
+		GameObject panel = UI("Progress Panel", region.transform);
+		for (int i = 1; i <= 3; ++i)
+		{
+			GameObject condition = UI("Progress " + i, panel.transform);
+			((RectTransform)UI("Gauge", condition.transform, typeof(Image)).transform).sizeDelta = new Vector2(100.0f, 10.0f);
+			UI("Count", condition.transform, typeof(TextMeshProUGUI));
+		}
+		UI("Activation Button", panel.transform, typeof(Image), typeof(Button));
+		region.AddComponent<PlatformRegion>();
+		return region;
 	}
 
 	#endregion
