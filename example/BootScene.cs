@@ -54,6 +54,8 @@ public static class BootScene
 		{
 			gm.Vehicles.Add(vehicle);
 		});
+		Add<CoreManager>("CoreManager", null);
+		BuildPlayerHUD(canvasUI.transform);
 
 		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
 		{
@@ -62,6 +64,7 @@ public static class BootScene
 			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
 			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
 			pool.Prefabs.Add(BuildDonationEntry());
+			pool.Prefabs.Add(BuildActionFeedback());
 		});
 	}
 
@@ -136,7 +139,104 @@ public static class BootScene
 		vehicle.SetActive(false);
 		PlayerVehicleController controller = vehicle.AddComponent<PlayerVehicleController>();
 		controller.DataKey = vehicleKey;
+		controller.FrontWheel = new AxleInfo
+		{
+			ColliderLeft = Wheel("Wheel FL", vehicle.transform, new Vector3(-0.8f, 0.0f, 1.3f)),
+			ColliderRight = Wheel("Wheel FR", vehicle.transform, new Vector3(0.8f, 0.0f, 1.3f)),
+		};
+		controller.RearWheel = new AxleInfo
+		{
+			ColliderLeft = Wheel("Wheel RL", vehicle.transform, new Vector3(-0.8f, 0.0f, -1.3f)),
+			ColliderRight = Wheel("Wheel RR", vehicle.transform, new Vector3(0.8f, 0.0f, -1.3f)),
+		};
 		return controller;
+	}
+
+	private static WheelCollider Wheel(string name, Transform vehicle, Vector3 position)
+	{
+		GameObject wheel = Object(name, vehicle, typeof(WheelCollider));
+		wheel.transform.localPosition = position;
+		return wheel.GetComponent<WheelCollider>();
+	}
+
+	#endregion
+
+	#region Player HUD
+
+	/// <summary>
+	/// The in-game HUD on the UI canvas (weapon panel, health bar, debug panel, revive panel) and
+	/// the audio listener that follows the player's vehicle.
+	/// </summary>
+	private static void BuildPlayerHUD(Transform canvas)
+	{
+		GameObject weapon = UI("Basic Weapon", canvas);
+		weapon.SetActive(false);
+		UI("Gauge", weapon.transform, typeof(Image));
+		GameObject ammo = UI("Ammo", weapon.transform);
+		for (int i = 1; i <= 10; ++i)
+		{
+			UI(i.ToString(), ammo.transform, typeof(Image)).transform.localPosition = new Vector3(40.0f * i, 0.0f, 0.0f);
+		}
+		UI("Highlight", ammo.transform, typeof(Image));
+		UI("Ammo Label", weapon.transform, typeof(Image));
+		UI("On Label", weapon.transform, typeof(Image));
+		UI("Off Label", weapon.transform, typeof(Image));
+		GUIBasicWeapon basicWeapon = weapon.AddComponent<GUIBasicWeapon>();
+		basicWeapon.AmmoSprites = new Sprite[] { BlankSprite("ammo_normal"), BlankSprite("ammo_activated"), BlankSprite("ammo_used") };
+		basicWeapon.AmmoLabel = new Sprite[] { BlankSprite("ammo_label_off"), BlankSprite("ammo_label_on") };
+		basicWeapon.OnLabel = new Sprite[] { BlankSprite("on_label_off"), BlankSprite("on_label_on") };
+		basicWeapon.OffLabel = new Sprite[] { BlankSprite("off_label_off"), BlankSprite("off_label_on") };
+		weapon.SetActive(true);
+
+		GameObject health = UI("Health Bar", canvas);
+		UI("Bar", health.transform, typeof(Image));
+		UI("Text", health.transform, typeof(TextMeshProUGUI));
+		health.AddComponent<HealthBarController>();
+
+		GameObject debug = UI("Debug Vehicle Panel", canvas);
+		foreach (string slider in new[] { "Normal/FFS", "Normal/SFS", "Drift/FFS", "Drift/SFS" })
+		{
+			UIPath(debug.transform, slider + "/Slider", typeof(Slider)).GetComponent<Slider>().maxValue = 5.0f;
+			UIPath(debug.transform, slider + "/Value", typeof(TextMeshProUGUI));
+		}
+		UIPath(debug.transform, "Information/Friction/Value", typeof(TextMeshProUGUI));
+		foreach (string info in new[] { "Speed", "Steer", "Torque", "Brake L", "Brake R" })
+		{
+			UIPath(debug.transform, "Information/" + info, typeof(TextMeshProUGUI));
+		}
+		UIPath(debug.transform, "Information/Drift", typeof(TextMeshProUGUI)).SetActive(false);
+		DebugVehiclePanel panel = debug.AddComponent<DebugVehiclePanel>();
+		debug.transform.Find("Normal/FFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedNormalFFS);
+		debug.transform.Find("Normal/SFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedNormalSFS);
+		debug.transform.Find("Drift/FFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedDriftFFS);
+		debug.transform.Find("Drift/SFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedDriftSFS);
+
+		// The revive panel's parts stay hidden until the first game over starts it.
+		GameObject gameOver = UI("First Game Over", canvas);
+		UIPath(gameOver.transform, "Selection/Time Gauge/Progress", typeof(Image));
+		Button revival = UIPath(gameOver.transform, "Selection/Revival", typeof(Image), typeof(Button)).GetComponent<Button>();
+		UIPath(gameOver.transform, "Restart Counter/Count", typeof(TextMeshProUGUI));
+		gameOver.transform.Find("Selection").gameObject.SetActive(false);
+		gameOver.transform.Find("Restart Counter").gameObject.SetActive(false);
+		revival.onClick.AddListener(gameOver.AddComponent<InGameFirstGameOver>().OnClickRevival);
+
+		GameObject listener = Object("Audio Listener", null, typeof(AudioListener), typeof(TransformFollower));
+		listener.AddComponent<PlayerAudioListener>();
+	}
+
+	/// <summary>
+	/// A UI object at a path under root, with the objects on the way made as needed.
+	/// </summary>
+	private static GameObject UIPath(Transform root, string path, params Type[] components)
+	{
+		string[] names = path.Split('/');
+		Transform parent = root;
+		for (int i = 0; i < names.Length - 1; ++i)
+		{
+			Transform child = parent.Find(names[i]);
+			parent = child != null ? child : UI(names[i], parent).transform;
+		}
+		return UI(names[names.Length - 1], parent, components);
 	}
 
 	#endregion
@@ -174,6 +274,22 @@ public static class BootScene
 		Object("Mesh", box.transform, typeof(Animator));
 		box.AddComponent<GachaBox>();
 		return box;
+	}
+
+	/// <summary>
+	/// A label over the player's vehicle, with one background per action category.
+	/// </summary>
+	private static GameObject BuildActionFeedback()
+	{
+		GameObject label = UI("Action_Feedback_01", Prefabs);
+		GameObject backgrounds = UI("Backgrounds", label.transform);
+		foreach (string category in Enum.GetNames(typeof(Common.ActionCategory)))
+		{
+			UI(category, backgrounds.transform, typeof(Image));
+		}
+		UI("Text", label.transform, typeof(TextMeshProUGUI));
+		label.AddComponent<InGameFloatingActionFeedback>().StartOffset = new Vector2(0.0f, 60.0f);
+		return label;
 	}
 
 	private static GameObject BuildDonationEntry()

@@ -17,5 +17,12 @@ public static class Program
 			UIManager.Instance.RttrCanvas3D.rect.height, UIManager.Instance.ModalDialogue != null ? "ready" : "missing");
 		Console.WriteLine("ObjectPoolManager: {0} prefabs", ObjectPoolManager.Instance.Prefabs.Count);
 		Console.WriteLine("ResourceManager: {0} viewer icons", ResourceManager.Instance.ViewerIcons.Length);
+
+		// The game start puts the player's vehicle into the game; the HUD shows it.
+		GameManager.Instance.SelectPlayerVehicle("vhc_Golem_01");
+		Engine.Step(0.02f);
+		Transform hud = UnityEngine.Object.FindObjectOfType<HealthBarController>().transform;
+		Console.WriteLine("Player vehicle: {0}, HUD health {1}", GameManager.Instance.PlayerVehicle.name,
+			hud.Find("Text").GetComponent<TMPro.TextMeshProUGUI>().text);
 	}
 }

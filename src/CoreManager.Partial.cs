@@ -16,4 +16,22 @@ public partial class CoreManager : MonoBehaviour
 	{
 		_instance = this;
 	}
+
+	#region Action Feedback
+
+	/// <summary>
+	/// The ActionFeedback record of that type ("af_" and the type's name in lower case); null when
+	/// the data has none.
+	/// </summary>
+	public GameDataEditor.GDEActionFeedbackData GetActionFeedbackData(Common.ActionFeedbackType type)
+	{
+		string key = "af_" + type.ToString().ToLowerInvariant();
+		if (!GameDataEditor.GDEDataManager.DataDictionary.ContainsKey(key))
+		{
+			return null;
+		}
+		return new GameDataEditor.GDEActionFeedbackData(key);
+	}
+
+	#endregion
 }

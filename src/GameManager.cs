@@ -18,6 +18,7 @@ public class GameManager : MonoBehaviour
 
 	private GameObject _playerVehicle = null;
 	private PlayerVehicleController _vehicleController = null;
+	private bool _resultRequested = false;
 
 	public GameObject PlayerVehicle
 	{
@@ -43,6 +44,7 @@ public class GameManager : MonoBehaviour
 	{
 		_playerVehicle = null;
 		_vehicleController = null;
+		_resultRequested = false;
 
 		foreach (PlayerVehicleController vehicle in Vehicles)
 		{
@@ -78,6 +80,29 @@ public class GameManager : MonoBehaviour
 			return Vector3.zero;
 		}
 		return _playerVehicle.transform.position;
+	}
+
+	#endregion
+
+	#region Result
+
+	/// <summary>
+	/// Ends the run: queues EvntGameOver, which CoreManager handles. A run ends once; putting a
+	/// vehicle into the game starts the next one.
+	/// </summary>
+	public void RequestShowResult()
+	{
+		if (_resultRequested)
+		{
+			return;
+		}
+		_resultRequested = true;
+
+		EvntGameOver e = EventManager.Instance.GetEvent<EvntGameOver>();
+		if (e != null)
+		{
+			EventManager.Instance.QueueEvent(e);
+		}
 	}
 
 	#endregion

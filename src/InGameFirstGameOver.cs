@@ -66,10 +66,10 @@ public class InGameFirstGameOver : MonoBehaviour
 			_imgTimeProgress.fillAmount = progress;
 		}
 
-		// Nothing clears the flag here, so RequestShowResult is called every frame after the wait
-		// ends.
+		// The flag is cleared once the wait ends, so RequestShowResult is called only once.
 		if (_timeElapsed > _kWaitingDuration)
 		{
+			_selectionCountDown = false;
 			GameManager.Instance.RequestShowResult();
 		}
 	}

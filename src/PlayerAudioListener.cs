@@ -25,7 +25,7 @@ public class PlayerAudioListener : MonoBehaviour
 	{
 		// Detaches only in the PreOut phase of the return to the lobby, so the listener stops
 		// tracking before the vehicle is removed.
-		if (!(_listener == null) && !(_follower == null) && e.Phase == Common.SceneStateOrder.PreOut)
+		if (!(_listener == null) && !(_follower == null) && e.Phase == EvntGameReturnToLobbyProcess.PhaseType.PreOut)
 		{
 			_follower.Target = null;
 		}
