@@ -16,4 +16,12 @@ public partial class CoreManager : MonoBehaviour
 	{
 		_instance = this;
 	}
+
+	#region Game Camera
+
+	// The in-game camera, set on the scene.
+	public Camera GameCamera;
+	public GameObject GameCameraObject;
+
+	#endregion
 }

@@ -21,3 +21,11 @@ public class EvntInternalUpdateHealth
 public class EvntInternalReqDisappear
 {
 }
+
+/// <summary>
+/// A change of the vehicle's speed, from a trap.
+/// </summary>
+public class EvntInternalModifyVehicleSpeed
+{
+	public VehicleModInfo Info;
+}

@@ -3,4 +3,39 @@
 /// </summary>
 public static class GameLogicUtility
 {
+	#region Citizens and Traps
+
+	// A block crash takes half the speed as damage.
+	private static readonly float _kBlockCrashDamageRate = 0.5f;
+	// Traps wake up while the player's vehicle is this close on the ground plane.
+	private static readonly float _kActivationAreaRadius = 60.0f;
+
+	public static int CalculateBlockCrashDamage(float speed)
+	{
+		return UnityEngine.Mathf.FloorToInt(speed * _kBlockCrashDamageRate);
+	}
+
+	/// <summary>
+	/// The damage the body of massA takes from hitting a body of massB: the relative speed, scaled by
+	/// the other body's share of the two masses.
+	/// </summary>
+	public static int CalculateVehicleCrashDamage(float massA, float massB, UnityEngine.Vector3 relativeVelocity)
+	{
+		return UnityEngine.Mathf.FloorToInt(relativeVelocity.magnitude * massB / (massA + massB));
+	}
+
+	/// <summary>
+	/// A random damage from min to max, both included.
+	/// </summary>
+	public static int CalculateDamage(int min, int max)
+	{
+		return UnityEngine.Random.Range(min, max + 1);
+	}
+
+	public static bool IsInsideActivationArea(UnityEngine.Vector3 position)
+	{
+		return MathUtility.IsInsideCircle(position, GameManager.Instance.GetVehiclePosition(), _kActivationAreaRadius);
+	}
+
+	#endregion
 }

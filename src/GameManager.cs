@@ -81,4 +81,36 @@ public class GameManager : MonoBehaviour
 	}
 
 	#endregion
+
+	#region Effects
+
+	// Where pooled effects and projectiles are kept while in use, set on the scene.
+	public Transform ParentEffects;
+	public Transform ParentProjectiles;
+
+	/// <summary>
+	/// A pooled effect at that position, which goes back to the pool once its particle system has
+	/// played; nothing for an unknown name.
+	/// </summary>
+	public void CreateEffect(Vector3 position, string name)
+	{
+		GameObject obj = ObjectPoolManager.Instance.GetGameObject(name);
+		if (obj == null)
+		{
+			return;
+		}
+
+		ParticleController effect = obj.GetComponent<ParticleController>();
+		obj.transform.position = position;
+		// The inspector hides DestroyType, so the spawner sets it.
+		effect.DestroyType = ParticleController.EDestroyType.OnEndPlay;
+		effect.OnUsed(ParentEffects);
+	}
+
+	public void PlaySound3DAtTransformAndForget(string soundName, Transform t)
+	{
+		DarkTonic.MasterAudio.MasterAudio.PlaySound3DAtTransformAndForget(soundName, t);
+	}
+
+	#endregion
 }

@@ -255,7 +255,7 @@ public class HostileCitizen : Citizen
     private void OnEvent(EvntGameRevivalProcess e)
     {
         // 무적 도우미를 사용한 경우라면.
-        if (e.Phase == EvntGameRevivalProcess.EPhase.Check_Success)
+        if (e.Phase == EvntGameRevivalProcess.PhaseType.Check_Success)
         {
             // 약간 추가시킨다 (계산 상으로는 맞지만, 너무 빨리 공격당하는듯한 쇼킹을 줄 수 있다)
             int damage = MaxHealth + 10;
