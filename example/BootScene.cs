@@ -53,6 +53,13 @@ public static class BootScene
 		Add<GameManager>("GameManager", gm =>
 		{
 			gm.Vehicles.Add(vehicle);
+			gm.ParentEffects = Object("Effects", null).transform;
+			gm.ParentProjectiles = Object("Projectiles", null).transform;
+		});
+		Add<CoreManager>("CoreManager", cm =>
+		{
+			cm.GameCamera = camera.GetComponent<Camera>();
+			cm.GameCameraObject = camera;
 		});
 
 		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
@@ -62,6 +69,18 @@ public static class BootScene
 			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
 			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
 			pool.Prefabs.Add(BuildDonationEntry());
+			pool.Prefabs.Add(BuildDamageText());
+			pool.Prefabs.Add(BuildRewardSplatter("Money_Particle_01"));
+			pool.Prefabs.Add(BuildPeacefulCitizen("PC_BadDude_01"));
+			pool.Prefabs.Add(BuildPoliceCitizen("Police_Patrol_Car_01"));
+			pool.Prefabs.Add(BuildEffect("Citizen_Destroy_01"));
+			pool.Prefabs.Add(BuildEffect("DeathAttack_Hit_01"));
+			pool.Prefabs.Add(BuildExplosionSwitch());
+			pool.Prefabs.Add(BuildForceField());
+			pool.Prefabs.Add(BuildSlowField());
+			pool.Prefabs.Add(BuildLaserTower());
+			pool.Prefabs.Add(BuildTimeBomb());
+			pool.Prefabs.Add(BuildProjectile("SF_Laser_Bullet_01"));
 		});
 	}
 
@@ -185,6 +204,105 @@ public static class BootScene
 		UI("Icon", entry.transform.Find("Icon"), typeof(Image));
 		entry.AddComponent<InGameDonationEntry>();
 		return entry;
+	}
+
+	private static GameObject BuildDamageText()
+	{
+		GameObject text = Object("Damage_Text_01", Prefabs);
+		Object("Text", text.transform, typeof(TextMeshPro));
+		text.AddComponent<DamageText>();
+		return text;
+	}
+
+	private static GameObject BuildRewardSplatter(string name)
+	{
+		GameObject coin = Object(name, Prefabs);
+		coin.AddComponent<RewardSplatter>();
+		return coin;
+	}
+
+	private static GameObject BuildPeacefulCitizen(string name)
+	{
+		GameObject citizen = Object(name, Prefabs, typeof(Rigidbody), typeof(BoxCollider), typeof(EventController));
+		citizen.layer = LayerMask.NameToLayer("Citizen");
+		Object("Mesh", citizen.transform, typeof(Animator));
+		PeacefulCitizen peaceful = citizen.AddComponent<PeacefulCitizen>();
+		peaceful.CanWalk = true;
+		peaceful.DestroySound = "SFX_Citizen_Destroy";
+		peaceful.SubTypeID = 1;
+		peaceful.Reward = 10;
+		peaceful.CrimeScore = 1;
+		return citizen;
+	}
+
+	private static GameObject BuildPoliceCitizen(string name)
+	{
+		GameObject police = Object(name, Prefabs, typeof(Rigidbody), typeof(BoxCollider), typeof(EventController));
+		police.layer = LayerMask.NameToLayer("Vehicle");
+		HostileCitizen hostile = police.AddComponent<HostileCitizen>();
+		hostile.MaxHealth = 100;
+		hostile.Reward = 50;
+		hostile.CrimeScore = 10;
+		return police;
+	}
+
+	private static GameObject BuildExplosionSwitch()
+	{
+		GameObject trap = Object("SF_ExplosionSwitch_01", Prefabs, typeof(BoxCollider));
+		Object("Mesh", trap.transform, typeof(Animator));
+		SFExplosionSwitch explosionSwitch = trap.AddComponent<SFExplosionSwitch>();
+		explosionSwitch.DataKey = "trap_SF_ExplosionSwitch_01";
+		explosionSwitch.ActiveEffect = Object("Active Effect", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildForceField()
+	{
+		GameObject trap = Object("SF_ForceField_01", Prefabs, typeof(BoxCollider));
+		SFForceField forceField = trap.AddComponent<SFForceField>();
+		forceField.DataKey = "trap_SF_ForceField_01";
+		forceField.ActiveEffect = Object("Active Effect", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildSlowField()
+	{
+		GameObject trap = Object("SF_SlowField_01", Prefabs, typeof(BoxCollider));
+		SFSlowField slowField = trap.AddComponent<SFSlowField>();
+		slowField.DataKey = "trap_SF_SlowField_01";
+		slowField.ActivationEffect = Object("Activation Effect", trap.transform);
+		return trap;
+	}
+
+	/// <summary>
+	/// A tower with two fire holes, one facing forward and one facing back.
+	/// </summary>
+	private static GameObject BuildLaserTower()
+	{
+		GameObject trap = Object("SF_LaserTower_01", Prefabs);
+		GameObject fireHole = Object("Fire Hole", trap.transform);
+		Object("0", fireHole.transform).transform.localPosition = new Vector3(0.0f, 2.0f, 1.0f);
+		GameObject back = Object("1", fireHole.transform);
+		back.transform.localPosition = new Vector3(0.0f, 2.0f, -1.0f);
+		back.transform.localRotation = Quaternion.Euler(0.0f, 180.0f, 0.0f);
+		SFLaserTower tower = trap.AddComponent<SFLaserTower>();
+		tower.DataKey = "trap_SF_LaserTower_01";
+		tower.RotationPole = Object("Pole", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildTimeBomb()
+	{
+		GameObject bomb = Object("SF_TimeBomb_01", Prefabs);
+		bomb.AddComponent<SFTimeBomb>().BombDataKey = "custom_SF_TimeBomb_01";
+		return bomb;
+	}
+
+	private static GameObject BuildProjectile(string name)
+	{
+		GameObject projectile = Object(name, Prefabs);
+		projectile.AddComponent<ProjectileController>();
+		return projectile;
 	}
 
 	#endregion

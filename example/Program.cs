@@ -17,5 +17,8 @@ public static class Program
 			UIManager.Instance.RttrCanvas3D.rect.height, UIManager.Instance.ModalDialogue != null ? "ready" : "missing");
 		Console.WriteLine("ObjectPoolManager: {0} prefabs", ObjectPoolManager.Instance.Prefabs.Count);
 		Console.WriteLine("ResourceManager: {0} viewer icons", ResourceManager.Instance.ViewerIcons.Length);
+		Console.WriteLine("CoreManager: game camera {0}", CoreManager.Instance.GameCameraObject.name);
+		Console.WriteLine("GameManager: effects under {0}, projectiles under {1}", GameManager.Instance.ParentEffects.name,
+			GameManager.Instance.ParentProjectiles.name);
 	}
 }
