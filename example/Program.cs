@@ -24,5 +24,8 @@ public static class Program
 		Transform hud = UnityEngine.Object.FindObjectOfType<HealthBarController>().transform;
 		Console.WriteLine("Player vehicle: {0}, HUD health {1}", GameManager.Instance.PlayerVehicle.name,
 			hud.Find("Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+		Console.WriteLine("CoreManager: game camera {0}", CoreManager.Instance.GameCameraObject.name);
+		Console.WriteLine("GameManager: effects under {0}, projectiles under {1}", GameManager.Instance.ParentEffects.name,
+			GameManager.Instance.ParentProjectiles.name);
 	}
 }

@@ -34,4 +34,12 @@ public partial class CoreManager : MonoBehaviour
 	}
 
 	#endregion
+
+	#region Game Camera
+
+	// The in-game camera, set on the scene.
+	public Camera GameCamera;
+	public GameObject GameCameraObject;
+
+	#endregion
 }
