@@ -18,11 +18,20 @@ public static class Program
 		Console.WriteLine("ObjectPoolManager: {0} prefabs", ObjectPoolManager.Instance.Prefabs.Count);
 		Console.WriteLine("ResourceManager: {0} viewer icons", ResourceManager.Instance.ViewerIcons.Length);
 
+		CoreManager core = CoreManager.Instance;
+		Common.RegionInfo region;
+		core.GetRegionInfo("rgn_desert_01", out region);
+		Console.WriteLine("CoreManager: player {0}, {1} stars, {2} likes, platform {3} (desert region {4})", core.UUID, core.Star,
+			core.Like, core.CurrentPlatformKey, region.Unlocked ? "unlocked" : "locked");
+
 		// The game start puts the player's vehicle into the game; the HUD shows it.
-		GameManager.Instance.SelectPlayerVehicle("vhc_Golem_01");
+		core.StartGame();
 		Engine.Step(0.02f);
 		Transform hud = UnityEngine.Object.FindObjectOfType<HealthBarController>().transform;
 		Console.WriteLine("Player vehicle: {0}, HUD health {1}", GameManager.Instance.PlayerVehicle.name,
 			hud.Find("Text").GetComponent<TMPro.TextMeshProUGUI>().text);
+		Console.WriteLine("CoreManager: game camera {0}", CoreManager.Instance.GameCameraObject.name);
+		Console.WriteLine("GameManager: effects under {0}, projectiles under {1}", GameManager.Instance.ParentEffects.name,
+			GameManager.Instance.ParentProjectiles.name);
 	}
 }

@@ -74,3 +74,8 @@ public class EvntInputSelectRegionInfo
 {
 	public string RegionKey;
 }
+
+public class EvntLobbySelectVehicle
+{
+	public GameDataEditor.GDEVehicleData VehicleData;
+}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -11,14 +12,28 @@ using Xunit;
 /// </summary>
 public abstract class SceneTest : IDisposable
 {
+	// Each test plays a new player: PlayerPrefs (the save) live in a folder of its own.
+	private readonly string _dataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+
 	protected SceneTest()
 	{
+		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", _dataPath);
+		Social.Active = new UnityEngine.SocialPlatforms.Local();
 		BootScene.Build();
 	}
 
 	public void Dispose()
 	{
 		Engine.Reset();
+		Directory.Delete(_dataPath, true);
+	}
+
+	/// <summary>
+	/// Loads the boot scene again, as a new session of the same player would.
+	/// </summary>
+	protected static void Reload()
+	{
+		BootScene.Build();
 	}
 
 	protected static void Frames(int count, float deltaTime = 0.02f)

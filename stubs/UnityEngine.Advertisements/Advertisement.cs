@@ -12,6 +12,16 @@ namespace UnityEngine.Advertisements
             return _ready.Contains(placementId);
         }
 
+        /// <summary>Shows the ad: one that is ready is watched to the end, and the callback hears Finished; else Failed.</summary>
+        public static void Show(string placementId, ShowOptions showOptions)
+        {
+            ShowResult result = IsReady(placementId) ? ShowResult.Finished : ShowResult.Failed;
+            if (showOptions != null && showOptions.resultCallback != null)
+            {
+                showOptions.resultCallback(result);
+            }
+        }
+
         /// <summary>Not in Unity Ads: a test says whether that placement has an ad ready.</summary>
         public static void SetReady(string placementId, bool ready)
         {
@@ -24,5 +34,17 @@ namespace UnityEngine.Advertisements
                 _ready.Remove(placementId);
             }
         }
+    }
+
+    public enum ShowResult
+    {
+        Failed,
+        Skipped,
+        Finished,
+    }
+
+    public class ShowOptions
+    {
+        public System.Action<ShowResult> resultCallback;
     }
 }
