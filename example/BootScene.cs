@@ -59,7 +59,15 @@ public static class BootScene
 		Add<GameManager>("GameManager", gm =>
 		{
 			gm.Vehicles.Add(vehicle);
+			gm.ParentEffects = Object("Effects", null).transform;
+			gm.ParentProjectiles = Object("Projectiles", null).transform;
 		});
+		Add<CoreManager>("CoreManager", cm =>
+		{
+			cm.GameCamera = camera.GetComponent<Camera>();
+			cm.GameCameraObject = camera;
+		});
+		BuildPlayerHUD(canvasUI.transform);
 
 		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
 		{
@@ -68,6 +76,22 @@ public static class BootScene
 			pool.Prefabs.Add(BuildEffect("Hit_Closed_01"));
 			pool.Prefabs.Add(BuildGachaBox("Gacha_Box_Common"));
 			pool.Prefabs.Add(BuildDonationEntry());
+			pool.Prefabs.Add(BuildRegion("Region_Desert_01", "plf_desert_local_tv", "plf_oasis_live", "plf_zoofreeca_tv"));
+			pool.Prefabs.Add(BuildRegion("Region_SF_01", "plf_tatooine_tv", "plf_trooper_live", "plf_vader_stream"));
+			pool.Prefabs.Add(BuildRegion("Region_Arcade_01", "plf_8bit_live", "plf_16bitube", "plf_atarrii_tv"));
+			pool.Prefabs.Add(BuildActionFeedback());
+			pool.Prefabs.Add(BuildDamageText());
+			pool.Prefabs.Add(BuildRewardSplatter("Money_Particle_01"));
+			pool.Prefabs.Add(BuildPeacefulCitizen("PC_BadDude_01"));
+			pool.Prefabs.Add(BuildPoliceCitizen("Police_Patrol_Car_01"));
+			pool.Prefabs.Add(BuildEffect("Citizen_Destroy_01"));
+			pool.Prefabs.Add(BuildEffect("DeathAttack_Hit_01"));
+			pool.Prefabs.Add(BuildExplosionSwitch());
+			pool.Prefabs.Add(BuildForceField());
+			pool.Prefabs.Add(BuildSlowField());
+			pool.Prefabs.Add(BuildLaserTower());
+			pool.Prefabs.Add(BuildTimeBomb());
+			pool.Prefabs.Add(BuildProjectile("SF_Laser_Bullet_01"));
 			pool.Prefabs.Add(BuildStudioEquipment("Desk_ClassicB_01"));
 			pool.Prefabs.Add(BuildStudioEquipment("Chair_ClassicB_01"));
 		});
@@ -144,7 +168,104 @@ public static class BootScene
 		vehicle.SetActive(false);
 		PlayerVehicleController controller = vehicle.AddComponent<PlayerVehicleController>();
 		controller.DataKey = vehicleKey;
+		controller.FrontWheel = new AxleInfo
+		{
+			ColliderLeft = Wheel("Wheel FL", vehicle.transform, new Vector3(-0.8f, 0.0f, 1.3f)),
+			ColliderRight = Wheel("Wheel FR", vehicle.transform, new Vector3(0.8f, 0.0f, 1.3f)),
+		};
+		controller.RearWheel = new AxleInfo
+		{
+			ColliderLeft = Wheel("Wheel RL", vehicle.transform, new Vector3(-0.8f, 0.0f, -1.3f)),
+			ColliderRight = Wheel("Wheel RR", vehicle.transform, new Vector3(0.8f, 0.0f, -1.3f)),
+		};
 		return controller;
+	}
+
+	private static WheelCollider Wheel(string name, Transform vehicle, Vector3 position)
+	{
+		GameObject wheel = Object(name, vehicle, typeof(WheelCollider));
+		wheel.transform.localPosition = position;
+		return wheel.GetComponent<WheelCollider>();
+	}
+
+	#endregion
+
+	#region Player HUD
+
+	/// <summary>
+	/// The in-game HUD on the UI canvas (weapon panel, health bar, debug panel, revive panel) and
+	/// the audio listener that follows the player's vehicle.
+	/// </summary>
+	private static void BuildPlayerHUD(Transform canvas)
+	{
+		GameObject weapon = UI("Basic Weapon", canvas);
+		weapon.SetActive(false);
+		UI("Gauge", weapon.transform, typeof(Image));
+		GameObject ammo = UI("Ammo", weapon.transform);
+		for (int i = 1; i <= 10; ++i)
+		{
+			UI(i.ToString(), ammo.transform, typeof(Image)).transform.localPosition = new Vector3(40.0f * i, 0.0f, 0.0f);
+		}
+		UI("Highlight", ammo.transform, typeof(Image));
+		UI("Ammo Label", weapon.transform, typeof(Image));
+		UI("On Label", weapon.transform, typeof(Image));
+		UI("Off Label", weapon.transform, typeof(Image));
+		GUIBasicWeapon basicWeapon = weapon.AddComponent<GUIBasicWeapon>();
+		basicWeapon.AmmoSprites = new Sprite[] { BlankSprite("ammo_normal"), BlankSprite("ammo_activated"), BlankSprite("ammo_used") };
+		basicWeapon.AmmoLabel = new Sprite[] { BlankSprite("ammo_label_off"), BlankSprite("ammo_label_on") };
+		basicWeapon.OnLabel = new Sprite[] { BlankSprite("on_label_off"), BlankSprite("on_label_on") };
+		basicWeapon.OffLabel = new Sprite[] { BlankSprite("off_label_off"), BlankSprite("off_label_on") };
+		weapon.SetActive(true);
+
+		GameObject health = UI("Health Bar", canvas);
+		UI("Bar", health.transform, typeof(Image));
+		UI("Text", health.transform, typeof(TextMeshProUGUI));
+		health.AddComponent<HealthBarController>();
+
+		GameObject debug = UI("Debug Vehicle Panel", canvas);
+		foreach (string slider in new[] { "Normal/FFS", "Normal/SFS", "Drift/FFS", "Drift/SFS" })
+		{
+			UIPath(debug.transform, slider + "/Slider", typeof(Slider)).GetComponent<Slider>().maxValue = 5.0f;
+			UIPath(debug.transform, slider + "/Value", typeof(TextMeshProUGUI));
+		}
+		UIPath(debug.transform, "Information/Friction/Value", typeof(TextMeshProUGUI));
+		foreach (string info in new[] { "Speed", "Steer", "Torque", "Brake L", "Brake R" })
+		{
+			UIPath(debug.transform, "Information/" + info, typeof(TextMeshProUGUI));
+		}
+		UIPath(debug.transform, "Information/Drift", typeof(TextMeshProUGUI)).SetActive(false);
+		DebugVehiclePanel panel = debug.AddComponent<DebugVehiclePanel>();
+		debug.transform.Find("Normal/FFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedNormalFFS);
+		debug.transform.Find("Normal/SFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedNormalSFS);
+		debug.transform.Find("Drift/FFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedDriftFFS);
+		debug.transform.Find("Drift/SFS/Slider").GetComponent<Slider>().onValueChanged.AddListener(panel.OnChangedDriftSFS);
+
+		// The revive panel's parts stay hidden until the first game over starts it.
+		GameObject gameOver = UI("First Game Over", canvas);
+		UIPath(gameOver.transform, "Selection/Time Gauge/Progress", typeof(Image));
+		Button revival = UIPath(gameOver.transform, "Selection/Revival", typeof(Image), typeof(Button)).GetComponent<Button>();
+		UIPath(gameOver.transform, "Restart Counter/Count", typeof(TextMeshProUGUI));
+		gameOver.transform.Find("Selection").gameObject.SetActive(false);
+		gameOver.transform.Find("Restart Counter").gameObject.SetActive(false);
+		revival.onClick.AddListener(gameOver.AddComponent<InGameFirstGameOver>().OnClickRevival);
+
+		GameObject listener = Object("Audio Listener", null, typeof(AudioListener), typeof(TransformFollower));
+		listener.AddComponent<PlayerAudioListener>();
+	}
+
+	/// <summary>
+	/// A UI object at a path under root, with the objects on the way made as needed.
+	/// </summary>
+	private static GameObject UIPath(Transform root, string path, params Type[] components)
+	{
+		string[] names = path.Split('/');
+		Transform parent = root;
+		for (int i = 0; i < names.Length - 1; ++i)
+		{
+			Transform child = parent.Find(names[i]);
+			parent = child != null ? child : UI(names[i], parent).transform;
+		}
+		return UI(names[names.Length - 1], parent, components);
 	}
 
 	#endregion
@@ -184,6 +305,22 @@ public static class BootScene
 		return box;
 	}
 
+	/// <summary>
+	/// A label over the player's vehicle, with one background per action category.
+	/// </summary>
+	private static GameObject BuildActionFeedback()
+	{
+		GameObject label = UI("Action_Feedback_01", Prefabs);
+		GameObject backgrounds = UI("Backgrounds", label.transform);
+		foreach (string category in Enum.GetNames(typeof(Common.ActionCategory)))
+		{
+			UI(category, backgrounds.transform, typeof(Image));
+		}
+		UI("Text", label.transform, typeof(TextMeshProUGUI));
+		label.AddComponent<InGameFloatingActionFeedback>().StartOffset = new Vector2(0.0f, 60.0f);
+		return label;
+	}
+
 	private static GameObject BuildDonationEntry()
 	{
 		GameObject entry = UI("Donation_Entry", Prefabs);
@@ -193,6 +330,142 @@ public static class BootScene
 		UI("Icon", entry.transform.Find("Icon"), typeof(Image));
 		entry.AddComponent<InGameDonationEntry>();
 		return entry;
+	}
+
+	/// <summary>
+	/// A region entry of the platform selection window: its buildings, and the panel with the three
+	/// unlock conditions and the activation button.
+	/// </summary>
+	private static GameObject BuildRegion(string name, params string[] platformKeys)
+	{
+		GameObject region = UI(name, Prefabs, typeof(Image));
+		GameObject buildings = UI("Buildings", region.transform);
+		foreach (string key in platformKeys)
+		{
+			GameObject building = UI(key, buildings.transform, typeof(Animator));
+			foreach (string part in new[] { "Selection", "Outline", "Active Sign", "Lock", "Sign" })
+			{
+				UI(part, building.transform);
+			}
+			GameObject progress = UI("Progress", building.transform);
+			for (int i = 1; i <= 6; ++i)
+			{
+				UI("On", UI(i.ToString(), progress.transform).transform);
+			}
+			GameObject gauge = UI("Gauge", progress.transform);
+			((RectTransform)UI("Current", gauge.transform, typeof(Image)).transform).sizeDelta = new Vector2(200.0f, 20.0f);
+			UI("Count", gauge.transform, typeof(TextMeshProUGUI));
+			building.AddComponent<PlatformBuilding>().DataKey = key;
+		}
+		GameObject panel = UI("Progress Panel", region.transform);
+		for (int i = 1; i <= 3; ++i)
+		{
+			GameObject condition = UI("Progress " + i, panel.transform);
+			((RectTransform)UI("Gauge", condition.transform, typeof(Image)).transform).sizeDelta = new Vector2(100.0f, 10.0f);
+			UI("Count", condition.transform, typeof(TextMeshProUGUI));
+		}
+		UI("Activation Button", panel.transform, typeof(Image), typeof(Button));
+		region.AddComponent<PlatformRegion>();
+		return region;
+	}
+
+	private static GameObject BuildDamageText()
+	{
+		GameObject text = Object("Damage_Text_01", Prefabs);
+		Object("Text", text.transform, typeof(TextMeshPro));
+		text.AddComponent<DamageText>();
+		return text;
+	}
+
+	private static GameObject BuildRewardSplatter(string name)
+	{
+		GameObject coin = Object(name, Prefabs);
+		coin.AddComponent<RewardSplatter>();
+		return coin;
+	}
+
+	private static GameObject BuildPeacefulCitizen(string name)
+	{
+		GameObject citizen = Object(name, Prefabs, typeof(Rigidbody), typeof(BoxCollider), typeof(EventController));
+		citizen.layer = LayerMask.NameToLayer("Citizen");
+		Object("Mesh", citizen.transform, typeof(Animator));
+		PeacefulCitizen peaceful = citizen.AddComponent<PeacefulCitizen>();
+		peaceful.CanWalk = true;
+		peaceful.DestroySound = "SFX_Citizen_Destroy";
+		peaceful.SubTypeID = 1;
+		peaceful.Reward = 10;
+		peaceful.CrimeScore = 1;
+		return citizen;
+	}
+
+	private static GameObject BuildPoliceCitizen(string name)
+	{
+		GameObject police = Object(name, Prefabs, typeof(Rigidbody), typeof(BoxCollider), typeof(EventController));
+		police.layer = LayerMask.NameToLayer("Vehicle");
+		HostileCitizen hostile = police.AddComponent<HostileCitizen>();
+		hostile.MaxHealth = 100;
+		hostile.Reward = 50;
+		hostile.CrimeScore = 10;
+		return police;
+	}
+
+	private static GameObject BuildExplosionSwitch()
+	{
+		GameObject trap = Object("SF_ExplosionSwitch_01", Prefabs, typeof(BoxCollider));
+		Object("Mesh", trap.transform, typeof(Animator));
+		SFExplosionSwitch explosionSwitch = trap.AddComponent<SFExplosionSwitch>();
+		explosionSwitch.DataKey = "trap_SF_ExplosionSwitch_01";
+		explosionSwitch.ActiveEffect = Object("Active Effect", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildForceField()
+	{
+		GameObject trap = Object("SF_ForceField_01", Prefabs, typeof(BoxCollider));
+		SFForceField forceField = trap.AddComponent<SFForceField>();
+		forceField.DataKey = "trap_SF_ForceField_01";
+		forceField.ActiveEffect = Object("Active Effect", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildSlowField()
+	{
+		GameObject trap = Object("SF_SlowField_01", Prefabs, typeof(BoxCollider));
+		SFSlowField slowField = trap.AddComponent<SFSlowField>();
+		slowField.DataKey = "trap_SF_SlowField_01";
+		slowField.ActivationEffect = Object("Activation Effect", trap.transform);
+		return trap;
+	}
+
+	/// <summary>
+	/// A tower with two fire holes, one facing forward and one facing back.
+	/// </summary>
+	private static GameObject BuildLaserTower()
+	{
+		GameObject trap = Object("SF_LaserTower_01", Prefabs);
+		GameObject fireHole = Object("Fire Hole", trap.transform);
+		Object("0", fireHole.transform).transform.localPosition = new Vector3(0.0f, 2.0f, 1.0f);
+		GameObject back = Object("1", fireHole.transform);
+		back.transform.localPosition = new Vector3(0.0f, 2.0f, -1.0f);
+		back.transform.localRotation = Quaternion.Euler(0.0f, 180.0f, 0.0f);
+		SFLaserTower tower = trap.AddComponent<SFLaserTower>();
+		tower.DataKey = "trap_SF_LaserTower_01";
+		tower.RotationPole = Object("Pole", trap.transform);
+		return trap;
+	}
+
+	private static GameObject BuildTimeBomb()
+	{
+		GameObject bomb = Object("SF_TimeBomb_01", Prefabs);
+		bomb.AddComponent<SFTimeBomb>().BombDataKey = "custom_SF_TimeBomb_01";
+		return bomb;
+	}
+
+	private static GameObject BuildProjectile(string name)
+	{
+		GameObject projectile = Object(name, Prefabs);
+		projectile.AddComponent<ProjectileController>();
+		return projectile;
 	}
 
 	#endregion

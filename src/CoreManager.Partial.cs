@@ -48,7 +48,6 @@ public partial class CoreManager : MonoBehaviour
 	// The player's status from the selected vehicle; the in-game shop's passives add to it.
 	private readonly Dictionary<string, UserStatusEnv> _userStatusEnv = new Dictionary<string, UserStatusEnv>()
 	{
-		{ "Health", new UserStatusEnv(100.0f, 9999.0f) },
 		{ "Ammo", new UserStatusEnv(1.0f, 10.0f) },
 	};
 	private readonly Dictionary<string, UserStatus> _userStatus = new Dictionary<string, UserStatus>();
@@ -535,8 +534,8 @@ public partial class CoreManager : MonoBehaviour
 			return;
 		}
 
-		_userStatus["Health"] = new UserStatus(Mathf.Min(_vehicleData.max_health, _userStatusEnv["Health"].MaxValue));
-		_userStatus["Ammo"] = new UserStatus(Mathf.Min(_vehicleData.max_ammo_count, _userStatusEnv["Ammo"].MaxValue));
+		UserStatusEnv ammo = _userStatusEnv["Ammo"];
+		_userStatus["Ammo"] = new UserStatus(Mathf.Clamp(_vehicleData.max_ammo_count, ammo.InitialValue, ammo.MaxValue));
 	}
 
 	private void ClearInGameShopPassive()
@@ -548,6 +547,32 @@ public partial class CoreManager : MonoBehaviour
 			_userStatus[key] = status;
 		}
 	}
+
+	#endregion
+
+	#region Action Feedback
+
+	/// <summary>
+	/// The ActionFeedback record of that type ("af_" and the type's name in lower case); null when
+	/// the data has none.
+	/// </summary>
+	public GameDataEditor.GDEActionFeedbackData GetActionFeedbackData(Common.ActionFeedbackType type)
+	{
+		string key = "af_" + type.ToString().ToLowerInvariant();
+		if (!GameDataEditor.GDEDataManager.DataDictionary.ContainsKey(key))
+		{
+			return null;
+		}
+		return new GameDataEditor.GDEActionFeedbackData(key);
+	}
+
+	#endregion
+
+	#region Game Camera
+
+	// The in-game camera, set on the scene.
+	public Camera GameCamera;
+	public GameObject GameCameraObject;
 
 	#endregion
 

@@ -18,6 +18,7 @@ public class GameManager : MonoBehaviour
 
 	private GameObject _playerVehicle = null;
 	private PlayerVehicleController _vehicleController = null;
+	private bool _resultRequested = false;
 
 	public GameObject PlayerVehicle
 	{
@@ -43,6 +44,7 @@ public class GameManager : MonoBehaviour
 	{
 		_playerVehicle = null;
 		_vehicleController = null;
+		_resultRequested = false;
 
 		foreach (PlayerVehicleController vehicle in Vehicles)
 		{
@@ -78,6 +80,61 @@ public class GameManager : MonoBehaviour
 			return Vector3.zero;
 		}
 		return _playerVehicle.transform.position;
+	}
+
+	#endregion
+
+	#region Result
+
+	/// <summary>
+	/// Ends the run: queues EvntGameOver, which CoreManager handles. A run ends once; putting a
+	/// vehicle into the game starts the next one.
+	/// </summary>
+	public void RequestShowResult()
+	{
+		if (_resultRequested)
+		{
+			return;
+		}
+		_resultRequested = true;
+
+		EvntGameOver e = EventManager.Instance.GetEvent<EvntGameOver>();
+		if (e != null)
+		{
+			EventManager.Instance.QueueEvent(e);
+		}
+	}
+
+	#endregion
+
+	#region Effects
+
+	// Where pooled effects and projectiles are kept while in use, set on the scene.
+	public Transform ParentEffects;
+	public Transform ParentProjectiles;
+
+	/// <summary>
+	/// A pooled effect at that position, which goes back to the pool once its particle system has
+	/// played; nothing for an unknown name.
+	/// </summary>
+	public void CreateEffect(Vector3 position, string name)
+	{
+		GameObject obj = ObjectPoolManager.Instance.GetGameObject(name);
+		if (obj == null)
+		{
+			return;
+		}
+
+		ParticleController effect = obj.GetComponent<ParticleController>();
+		obj.transform.position = position;
+		// The inspector hides DestroyType, so the spawner sets it.
+		effect.DestroyType = ParticleController.EDestroyType.OnEndPlay;
+		effect.OnUsed(ParentEffects);
+	}
+
+	public void PlaySound3DAtTransformAndForget(string soundName, Transform t)
+	{
+		DarkTonic.MasterAudio.MasterAudio.PlaySound3DAtTransformAndForget(soundName, t);
 	}
 
 	#endregion
