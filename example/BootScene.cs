@@ -68,6 +68,8 @@ public static class BootScene
 			cm.GameCameraObject = camera;
 		});
 		BuildPlayerHUD(canvasUI.transform);
+		BuildLobbyOption(canvasUI.transform);
+		Add<IAPManager>("IAPManager", null);
 
 		Add<ObjectPoolManager>("ObjectPoolManager", pool =>
 		{
@@ -466,6 +468,40 @@ public static class BootScene
 		GameObject projectile = Object(name, Prefabs);
 		projectile.AddComponent<ProjectileController>();
 		return projectile;
+	}
+
+	#endregion
+
+	#region Lobby Option
+
+	/// <summary>
+	/// The lobby's options window, closed: the options panel (graphic, sound, control, the coupon
+	/// button) and the language, staff and coupon panels.
+	/// </summary>
+	private static void BuildLobbyOption(Transform canvas)
+	{
+		GameObject root = UI("Lobby Option", canvas);
+		foreach (string option in new[] { "Graphic/Quality", "Sound/BGM", "Sound/SFX" })
+		{
+			UIPath(root.transform, "Options/Panel/" + option + "/Text", typeof(TextMeshProUGUI));
+			UIPath(root.transform, "Options/Panel/" + option + "/Icon", typeof(Image));
+		}
+		UIPath(root.transform, "Options/Panel/Control/Touch", typeof(Image), typeof(Button));
+		UIPath(root.transform, "Options/Panel/Control/Touch/Check", typeof(Image));
+		UIPath(root.transform, "Options/Panel/Control/Joystick", typeof(Image), typeof(Button));
+		UIPath(root.transform, "Options/Panel/Control/Joystick/Check", typeof(Image));
+		UIPath(root.transform, "Options/Panel/Coupon", typeof(Image), typeof(Button));
+		UIPath(root.transform, "Coupon/Panel/Input", typeof(TMP_InputField));
+		UIPath(root.transform, "Coupon/Waiting Cover", typeof(Image));
+		UI("Language", root.transform);
+		UI("Staff", root.transform);
+		foreach (string panel in new[] { "Options", "Language", "Staff", "Coupon" })
+		{
+			root.transform.Find(panel).gameObject.SetActive(false);
+		}
+
+		LobbyOption lobbyOption = root.AddComponent<LobbyOption>();
+		lobbyOption.GraphicSprites = new Sprite[] { BlankSprite("graphic_low"), BlankSprite("graphic_mid"), BlankSprite("graphic_high") };
 	}
 
 	#endregion

@@ -8,6 +8,10 @@ public static class Program
 {
 	public static void Main()
 	{
+		// The app store's side: the packs it sells, in won.
+		UnityEngine.Purchasing.BillingService.Prices["pack_star_100"] = 1200m;
+		UnityEngine.Purchasing.BillingService.Prices["pack_star_500"] = 5500m;
+
 		BootScene.Build();
 		Engine.Run(1.0f);
 
@@ -33,5 +37,12 @@ public static class Program
 		Console.WriteLine("CoreManager: game camera {0}", CoreManager.Instance.GameCameraObject.name);
 		Console.WriteLine("GameManager: effects under {0}, projectiles under {1}", GameManager.Instance.ParentEffects.name,
 			GameManager.Instance.ParentProjectiles.name);
+
+		Console.WriteLine("IAPManager: pack_star_100 {0}, pack_star_500 {1}", IAPManager.Instance.GetPrice("pack_star_100"),
+			IAPManager.Instance.GetPrice("pack_star_500"));
+		LobbyOption option = UnityEngine.Object.FindObjectOfType<LobbyOption>();
+		option.ShowPanel();
+		Console.WriteLine("LobbyOption: open {0}, graphic {1}, social platform {2}", option.IsOpenPanel(),
+			option.transform.Find("Options/Panel/Graphic/Quality/Text").GetComponent<TMPro.TextMeshProUGUI>().text, Social.Active.GetType().Name);
 	}
 }

@@ -49,6 +49,21 @@ public abstract class SceneTest : IDisposable
 		Engine.Run(seconds);
 	}
 
+	/// <summary>
+	/// Runs frames of no length until the condition holds: a loopback server answers in real time,
+	/// while the game's clock stands still.
+	/// </summary>
+	protected static void Until(Func<bool> condition)
+	{
+		System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+		while (!condition())
+		{
+			Assert.True(watch.ElapsedMilliseconds < 5000, "nothing happened in 5 s");
+			Engine.Step(0.0f);
+			System.Threading.Thread.Sleep(1);
+		}
+	}
+
 	protected static void AssertNear(Vector3 expected, Vector3 actual)
 	{
 		Assert.True((expected - actual).magnitude < 0.001f, "expected " + expected + ", got " + actual);

@@ -80,7 +80,7 @@ namespace UnityEngine.Networking
         /// <summary>The fields are sent as a URL-encoded form.</summary>
         public static UnityWebRequest Post(string uri, Dictionary<string, string> formFields)
         {
-            return new UnityWebRequest(HttpMethod.Post, uri, new FormUrlEncodedContent(new Dictionary<string, string>(formFields)));
+            return new UnityWebRequest(HttpMethod.Post, uri, new FormUrlEncodedContent(formFields));
         }
 
         public UnityWebRequestAsyncOperation SendWebRequest()

@@ -8,12 +8,12 @@ namespace Common.ObjectModel
 	public class SaveDataModel
 	{
 		/// <summary>
-		/// How the player steers.
+		/// How the player steers, numbered as the options panel saves it.
 		/// </summary>
 		public enum Mode
 		{
-			Touch,
-			Joystick,
+			Touch = 1,
+			Joystick = 2,
 		}
 
 		public string UUID;
