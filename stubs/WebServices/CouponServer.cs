@@ -1,37 +1,17 @@
 // Stand-in for the coupon web service (couponsystems.kr): a loopback HTTP server that tests start. It knows only the coupons a test registers; a coupon gives its items once, then it is used. Answers are the service's JSON: {"result":1,"items":[{"item_code","item_count"}]} or {"result":0,"error_msg"}.
-using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Text.Json;
-using System.Threading.Tasks;
 
 namespace WebServices
 {
-    public class CouponServer : IDisposable
+    public class CouponServer : LoopbackServer
     {
         public const string UnknownCoupon = "This coupon does not exist.";
         public const string UsedCoupon = "This coupon has already been used.";
 
-        private readonly HttpListener _listener = new HttpListener();
         private readonly Dictionary<string, List<Dictionary<string, object>>> _coupons = new Dictionary<string, List<Dictionary<string, object>>>();
         private readonly Dictionary<string, string> _usedBy = new Dictionary<string, string>();
-
-        /// <summary>"127.0.0.1:port", the address to map the service's host to.</summary>
-        public string Address { get; private set; }
-
-        public CouponServer()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Address = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            _listener.Prefixes.Add("http://" + Address + "/");
-            _listener.Start();
-            Task.Run(Serve);
-        }
 
         /// <summary>The test's part: a coupon and the items it gives, e.g. ("STAR", 100).</summary>
         public void Register(string coupon, params (string code, int count)[] items)
@@ -57,26 +37,9 @@ namespace WebServices
             }
         }
 
-        private async Task Serve()
+        protected override string Answer(HttpListenerRequest request)
         {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = await _listener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-
-                string answer = Use(context.Request.QueryString["coupon"] ?? "", context.Request.QueryString["id"] ?? "");
-                byte[] body = Encoding.UTF8.GetBytes(answer);
-                context.Response.ContentType = "application/json";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            }
+            return Use(request.QueryString["coupon"] ?? "", request.QueryString["id"] ?? "");
         }
 
         private string Use(string coupon, string id)
@@ -95,11 +58,6 @@ namespace WebServices
                 _usedBy[coupon] = id;
                 return JsonSerializer.Serialize(new Dictionary<string, object> { { "result", 1 }, { "items", items } });
             }
-        }
-
-        public void Dispose()
-        {
-            _listener.Close();
         }
     }
 }
