@@ -1,20 +1,12 @@
 namespace Common
 {
 	/// <summary>
-	/// The studio's pieces, as the StudioEquipment records' category numbers them.
+	/// The studio's pieces that the StudioEquipment records hold, as their category numbers them.
 	/// </summary>
 	public enum StudioEquipmentType
 	{
 		None = 0,
-		Material = 1,
-		Cabinet = 2,
-		Camera = 3,
-		Chair = 4,
-		Desk = 5,
-		Light = 6,
-		Mic = 7,
-		Monitor = 8,
-		PC = 9,
-		Speaker = 10,
+		Desk = 1,
+		Chair = 2,
 	}
 }

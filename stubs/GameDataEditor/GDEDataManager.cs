@@ -126,50 +126,5 @@ namespace GameDataEditor
             value = dict.TryGetValue(key, out raw) ? raw as string : null;
             return value != null;
         }
-
-        public static bool TryGetVector3(this Dictionary<string, object> dict, string key, out Vector3 value)
-        {
-            object raw;
-            Dictionary<string, object> v = dict.TryGetValue(key, out raw) ? raw as Dictionary<string, object> : null;
-            float x = 0.0f, y = 0.0f, z = 0.0f;
-            if (v != null)
-            {
-                v.TryGetFloat("x", out x);
-                v.TryGetFloat("y", out y);
-                v.TryGetFloat("z", out z);
-            }
-            value = new Vector3(x, y, z);
-            return v != null;
-        }
-
-        public static bool TryGetIntList(this Dictionary<string, object> dict, string key, out List<int> value)
-        {
-            object raw;
-            List<object> list = dict.TryGetValue(key, out raw) ? raw as List<object> : null;
-            value = new List<int>();
-            if (list != null)
-            {
-                foreach (object item in list)
-                {
-                    value.Add(System.Convert.ToInt32(item, CultureInfo.InvariantCulture));
-                }
-            }
-            return list != null;
-        }
-
-        public static bool TryGetStringList(this Dictionary<string, object> dict, string key, out List<string> value)
-        {
-            object raw;
-            List<object> list = dict.TryGetValue(key, out raw) ? raw as List<object> : null;
-            value = new List<string>();
-            if (list != null)
-            {
-                foreach (object item in list)
-                {
-                    value.Add(item as string);
-                }
-            }
-            return list != null;
-        }
     }
 }

@@ -17,11 +17,6 @@ namespace UnityEngine
             _bools[name] = true;
         }
 
-        public void ResetTrigger(string name)
-        {
-            _bools[name] = false;
-        }
-
         public void SetBool(string name, bool value)
         {
             _bools[name] = value;
@@ -45,17 +40,6 @@ namespace UnityEngine
             return _ints.TryGetValue(name, out value) ? value : 0;
         }
 
-        public void SetFloat(string name, float value)
-        {
-            _floats[name] = value;
-        }
-
-        public float GetFloat(string name)
-        {
-            float value;
-            return _floats.TryGetValue(name, out value) ? value : 0.0f;
-        }
-
         public void Play(string stateName, int layer, float normalizedTime)
         {
             PlayedState = stateName;
@@ -68,11 +52,6 @@ namespace UnityEngine
         public float duration { get; set; } = 1.0f;
 
         public bool isPlaying { get; private set; }
-
-        public bool isStopped
-        {
-            get { return !isPlaying; }
-        }
 
         public void Play(bool withChildren = true)
         {

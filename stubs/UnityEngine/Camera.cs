@@ -10,9 +10,6 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public float fieldOfView = 60.0f;
-        public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000.0f;
-
         /// <summary>The first enabled camera, on an active object, tagged MainCamera.</summary>
         public static Camera main
         {

@@ -44,11 +44,6 @@ namespace UnityEngine
             return _gameObject.GetComponent(type);
         }
 
-        public T[] GetComponents<T>()
-        {
-            return _gameObject.GetComponents<T>();
-        }
-
         public T GetComponentInChildren<T>()
         {
             return _gameObject.GetComponentInChildren<T>(false);
@@ -108,11 +103,6 @@ namespace UnityEngine
                     mb.CallMessage("OnDisable");
                 }
             }
-        }
-
-        public bool isActiveAndEnabled
-        {
-            get { return _enabled && _gameObject != null && _gameObject.activeInHierarchy; }
         }
 
         internal void SetEnabledSilently(bool value)

@@ -134,10 +134,5 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1.0f;
         public static int frameCount { get; internal set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-
-        public static float realtimeSinceStartup
-        {
-            get { return unscaledTime; }
-        }
     }
 }

@@ -147,11 +147,6 @@ namespace UnityEngine
         }
 
         #endregion
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 
     public class YieldInstruction

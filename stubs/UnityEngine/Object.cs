@@ -276,9 +276,5 @@ namespace UnityEngine
         }
 
         #endregion
-
-        public static void DontDestroyOnLoad(Object target)
-        {
-        }
     }
 }

@@ -13,10 +13,8 @@ namespace UnityEngine
     {
         public float mass = 1.0f;
         public Vector3 velocity;
-        public Vector3 angularVelocity;
         public bool isKinematic;
         public bool detectCollisions = true;
-        public bool useGravity = true;
 
         public Vector3 position
         {
@@ -68,7 +66,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
 
         public Rigidbody attachedRigidbody
         {
@@ -98,7 +95,6 @@ namespace UnityEngine
         public float motorTorque;
         public float brakeTorque;
         public float steerAngle;
-        public float rpm;
         public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { extremumSlip = 0.4f, extremumValue = 1.0f, asymptoteSlip = 0.8f, asymptoteValue = 0.5f, stiffness = 1.0f };
         public WheelFrictionCurve sidewaysFriction = new WheelFrictionCurve { extremumSlip = 0.2f, extremumValue = 1.0f, asymptoteSlip = 0.5f, asymptoteValue = 0.75f, stiffness = 1.0f };
     }
@@ -113,25 +109,6 @@ namespace UnityEngine
         public static int NameToLayer(string layerName)
         {
             return System.Array.IndexOf(Names, layerName);
-        }
-
-        public static string LayerToName(int layer)
-        {
-            return layer >= 0 && layer < Names.Length ? Names[layer] : "";
-        }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames)
-            {
-                int layer = NameToLayer(n);
-                if (layer >= 0)
-                {
-                    mask |= 1 << layer;
-                }
-            }
-            return mask;
         }
 
         private static string[] Names
@@ -180,10 +157,6 @@ namespace UnityEngine
         public static Color color { get; set; }
 
         public static void DrawLine(Vector3 from, Vector3 to)
-        {
-        }
-
-        public static void DrawWireSphere(Vector3 center, float radius)
         {
         }
     }

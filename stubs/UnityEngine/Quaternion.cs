@@ -102,66 +102,6 @@ namespace UnityEngine
                 (float)(cy * cx * cz + sy * sx * sz));
         }
 
-        public static Quaternion Euler(Vector3 euler)
-        {
-            return Euler(euler.x, euler.y, euler.z);
-        }
-
-        public Vector3 eulerAngles
-        {
-            get
-            {
-                double sq = (double)x * x + (double)y * y + (double)z * z + (double)w * w;
-                if (sq < 1e-30)
-                {
-                    return Vector3.zero;
-                }
-                double s = 2.0 / sq;
-                double m00 = 1.0 - s * ((double)y * y + (double)z * z);
-                double m01 = s * ((double)x * y - (double)w * z);
-                double m02 = s * ((double)x * z + (double)w * y);
-                double m10 = s * ((double)x * y + (double)w * z);
-                double m11 = 1.0 - s * ((double)x * x + (double)z * z);
-                double m12 = s * ((double)y * z - (double)w * x);
-                double m22 = 1.0 - s * ((double)x * x + (double)y * y);
-                double ex;
-                double ey;
-                double ez;
-                if (m12 > -0.999999 && m12 < 0.999999)
-                {
-                    ex = Math.Asin(-m12);
-                    ey = Math.Atan2(m02, m22);
-                    ez = Math.Atan2(m10, m11);
-                }
-                else
-                {
-                    // Gimbal lock: only y +/- z is defined, so put it all in y.
-                    ex = m12 < 0.0 ? Math.PI * 0.5 : -Math.PI * 0.5;
-                    ey = Math.Atan2(m12 < 0.0 ? m01 : -m01, m00);
-                    ez = 0.0;
-                }
-                return new Vector3(MakePositive(ex), MakePositive(ey), MakePositive(ez));
-            }
-        }
-
-        private static float MakePositive(double radians)
-        {
-            float deg = (float)(radians * (180.0 / Math.PI));
-            if (deg < 0f)
-            {
-                deg += 360f;
-            }
-            if (deg >= 360f)
-            {
-                deg -= 360f;
-            }
-            if (deg == 0f)
-            {
-                deg = 0f;
-            }
-            return deg;
-        }
-
         public static Quaternion LookRotation(Vector3 forward)
         {
             return LookRotation(forward, Vector3.up);
@@ -259,11 +199,6 @@ namespace UnityEngine
                 return to;
             }
             return SlerpUnclamped(from, to, Math.Min(1f, maxDegreesDelta / angle));
-        }
-
-        public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
-        {
-            return SlerpUnclamped(a, b, Mathf.Clamp01(t));
         }
 
         private static Quaternion SlerpUnclamped(Quaternion a, Quaternion b, float t)

@@ -66,18 +66,6 @@ namespace UnityEngine
             get { return (Material[])_materials.Clone(); }
             set { _materials = (Material[])value.Clone(); }
         }
-
-        public Material[] sharedMaterials
-        {
-            get { return (Material[])_materials.Clone(); }
-            set { _materials = (Material[])value.Clone(); }
-        }
-
-        public Material material
-        {
-            get { return _materials.Length > 0 ? _materials[0] : null; }
-            set { _materials = new Material[] { value }; }
-        }
     }
 
     public class MeshRenderer : Renderer

@@ -1,6 +1,5 @@
-// Stand-in for Unity's Social API, a sign-in service: not signed in unless a test's own call says so; achievement reports are recorded, nothing is sent.
+// Stand-in for Unity's Social API, a sign-in service: the default platform never signs in; Google Play Games' stand-in takes over once activated.
 using System;
-using System.Collections.Generic;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms
@@ -23,45 +22,40 @@ namespace UnityEngine.SocialPlatforms
         void ShowLeaderboardUI();
     }
 
-    /// <summary>The platform in force until another is activated.</summary>
+    /// <summary>The platform in force until another is activated: never signed in, and it reports nothing.</summary>
     public class Local : ISocialPlatform, ILocalUser
     {
-        /// <summary>What the next sign-in answers: false unless a test says otherwise.</summary>
-        public static bool SignInAnswer;
-
-        /// <summary>Achievement reports made, by ID, with their progress.</summary>
-        public readonly Dictionary<string, double> Reports = new Dictionary<string, double>();
-
         public ILocalUser localUser
         {
             get { return this; }
         }
 
-        public bool authenticated { get; protected set; }
+        public bool authenticated
+        {
+            get { return false; }
+        }
 
         public void Authenticate(Action<bool> callback)
         {
-            authenticated = SignInAnswer;
             if (callback != null)
             {
-                callback(authenticated);
+                callback(false);
             }
         }
 
         public void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
-            Reports[achievementID] = progress;
             if (callback != null)
             {
-                callback(authenticated);
+                callback(false);
             }
         }
 
-        public virtual void ShowAchievementsUI()
+        public void ShowAchievementsUI()
         {
         }
 
-        public virtual void ShowLeaderboardUI()
+        public void ShowLeaderboardUI()
         {
         }
     }

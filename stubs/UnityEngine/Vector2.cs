@@ -22,11 +22,6 @@ namespace UnityEngine
             get { return new Vector2(0f, 0f); }
         }
 
-        public static Vector2 one
-        {
-            get { return new Vector2(1f, 1f); }
-        }
-
         public float sqrMagnitude
         {
             get { return x * x + y * y; }
