@@ -27,7 +27,7 @@ public partial class CoreManager : MonoBehaviour
 
 	private const string _kSaveKey = "SaveData";
 
-	// The reward categories and region unlock conditions that the data uses.
+	// The reward categories that the data uses.
 	private const int _kRewardStar = 1;
 	private const int _kRewardLike = 2;
 	private const int _kRewardPlatform = 3;
@@ -159,6 +159,14 @@ public partial class CoreManager : MonoBehaviour
 		}
 
 		SaveData();
+	}
+
+	/// <summary>
+	/// Whether the game data holds a record of that key.
+	/// </summary>
+	private static bool HasRecord(string key)
+	{
+		return key != null && GDEDataManager.DataDictionary.ContainsKey(key);
 	}
 
 	public void SaveData()
@@ -293,11 +301,7 @@ public partial class CoreManager : MonoBehaviour
 
 	public GDEPlatformData GetPlatformData(string key)
 	{
-		if (key == null || !GDEDataManager.DataDictionary.ContainsKey(key))
-		{
-			return null;
-		}
-		return new GDEPlatformData(key);
+		return HasRecord(key) ? new GDEPlatformData(key) : null;
 	}
 
 	/// <summary>
@@ -400,11 +404,7 @@ public partial class CoreManager : MonoBehaviour
 
 	public GDERegionData GetRegionData(string key)
 	{
-		if (key == null || !GDEDataManager.DataDictionary.ContainsKey(key))
-		{
-			return null;
-		}
-		return new GDERegionData(key);
+		return HasRecord(key) ? new GDERegionData(key) : null;
 	}
 
 	public void UpdateRegionInfo(string key, RegionInfo info)
@@ -556,14 +556,10 @@ public partial class CoreManager : MonoBehaviour
 	/// The ActionFeedback record of that type ("af_" and the type's name in lower case); null when
 	/// the data has none.
 	/// </summary>
-	public GameDataEditor.GDEActionFeedbackData GetActionFeedbackData(Common.ActionFeedbackType type)
+	public GDEActionFeedbackData GetActionFeedbackData(ActionFeedbackType type)
 	{
 		string key = "af_" + type.ToString().ToLowerInvariant();
-		if (!GameDataEditor.GDEDataManager.DataDictionary.ContainsKey(key))
-		{
-			return null;
-		}
-		return new GameDataEditor.GDEActionFeedbackData(key);
+		return HasRecord(key) ? new GDEActionFeedbackData(key) : null;
 	}
 
 	#endregion
