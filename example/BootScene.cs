@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -55,10 +56,14 @@ public static class BootScene
 			ui.StudioPickingColor = Color.green;
 		});
 
-		PlayerVehicleController vehicle = BuildPlayerVehicle("vhc_Golem_01");
+		List<string> vehicleKeys;
+		GameDataEditor.GDEDataManager.GetAllDataKeysBySchema("Vehicle", out vehicleKeys);
 		Add<GameManager>("GameManager", gm =>
 		{
-			gm.Vehicles.Add(vehicle);
+			foreach (string vehicleKey in vehicleKeys)
+			{
+				gm.Vehicles.Add(BuildPlayerVehicle(vehicleKey));
+			}
 			gm.ParentEffects = Object("Effects", null).transform;
 			gm.ParentProjectiles = Object("Projectiles", null).transform;
 		});
@@ -81,6 +86,7 @@ public static class BootScene
 			pool.Prefabs.Add(BuildRegion("Region_Desert_01", "plf_desert_local_tv", "plf_oasis_live", "plf_zoofreeca_tv"));
 			pool.Prefabs.Add(BuildRegion("Region_SF_01", "plf_tatooine_tv", "plf_trooper_live", "plf_vader_stream"));
 			pool.Prefabs.Add(BuildRegion("Region_Arcade_01", "plf_8bit_live", "plf_16bitube", "plf_atarrii_tv"));
+			pool.Prefabs.Add(BuildInfoBuilding());
 			pool.Prefabs.Add(BuildActionFeedback());
 			pool.Prefabs.Add(BuildDamageText());
 			pool.Prefabs.Add(BuildRewardSplatter("Money_Particle_01"));
@@ -335,6 +341,20 @@ public static class BootScene
 	}
 
 	/// <summary>
+	/// A display-only platform building with its markers.
+	/// </summary>
+	private static GameObject BuildInfoBuilding()
+	{
+		GameObject building = Object("Platform_Info_Building_01", Prefabs);
+		foreach (string part in new[] { "Selection", "Outline", "Active Sign", "Lock", "Sign" })
+		{
+			Object(part, building.transform);
+		}
+		building.AddComponent<PlatformInfoBuilding>();
+		return building;
+	}
+
+	/// <summary>
 	/// A region entry of the platform selection window: its buildings, and the panel with the three
 	/// unlock conditions and the activation button.
 	/// </summary>
@@ -502,6 +522,17 @@ public static class BootScene
 
 		LobbyOption lobbyOption = root.AddComponent<LobbyOption>();
 		lobbyOption.GraphicSprites = new Sprite[] { BlankSprite("graphic_low"), BlankSprite("graphic_mid"), BlankSprite("graphic_high") };
+		Localized(root.transform.Find("Options/Panel/Graphic/Quality/Text"), "Lobby/option_graphic_low", lobbyOption.OnModifyLocalizationGraphicQuality);
+		Localized(root.transform.Find("Options/Panel/Sound/BGM/Text"), "Lobby/option_sound_music", lobbyOption.OnModifyLocalizationSoundMusic);
+		Localized(root.transform.Find("Options/Panel/Sound/SFX/Text"), "Lobby/option_sound_sfx", lobbyOption.OnModifyLocalizationSoundSFX);
+	}
+
+	/// <summary>An I2 Localize on a text, with its term and the callback that the inspector names.</summary>
+	private static void Localized(Transform text, string term, UnityEngine.Events.UnityAction callback)
+	{
+		I2.Loc.Localize localize = text.gameObject.AddComponent<I2.Loc.Localize>();
+		localize.Term = term;
+		localize.LocalizeCallBack.AddListener(callback);
 	}
 
 	#endregion

@@ -201,10 +201,6 @@ public partial class CoreManager : MonoBehaviour
             {
                 sub_info.Unlocked = true;
             }
-            else
-            {
-                return;
-            }
         }
 
         UpdateRegionInfo( e.RegionKey, sub_info );

@@ -15,20 +15,11 @@ public static class GameLogicUtility
 	{
 		switch (type)
 		{
-			case Common.ActionFeedbackType.DAMAGE_FIRE:
-			case Common.ActionFeedbackType.DAMAGE_EXPLOSION:
-			case Common.ActionFeedbackType.DAMAGE_POISON:
 			case Common.ActionFeedbackType.DAMAGE_CRASH:
-			case Common.ActionFeedbackType.PASS_TRAP:
-			case Common.ActionFeedbackType.JUMP_DISTANCE:
 				return Common.ActionCategory.Stunt;
-			case Common.ActionFeedbackType.DESTRUCTION_BOMB:
 			case Common.ActionFeedbackType.DESTRUCTION_TREE:
-			case Common.ActionFeedbackType.DESTRUCTION_ENV:
-			case Common.ActionFeedbackType.DESTRUCTION_FENCE:
 				return Common.ActionCategory.Destruction;
 			case Common.ActionFeedbackType.KILL_POLICE:
-			case Common.ActionFeedbackType.KILL_CITIZEN:
 				return Common.ActionCategory.Crime;
 			case Common.ActionFeedbackType.KILL_HOSTILE_CITIZEN:
 				return Common.ActionCategory.Hero;

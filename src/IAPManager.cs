@@ -123,6 +123,8 @@ public class IAPManager : MonoBehaviour, IStoreListener {
             if (_failCallback != null) {
                 _failCallback();
             }
+
+            _purchaseInProgress = false;
         }
 
         return PurchaseProcessingResult.Complete;

@@ -43,8 +43,14 @@ public class UIManager : MonoBehaviour
 
 	public void CreateHealthBar(GameObject owner, Vector2 offset)
 	{
+		if (owner == null)
+		{
+			return;
+		}
+		RemoveHealthBar(owner.GetInstanceID());
+
 		GameObject obj = ObjectPoolManager.Instance.GetGameObject("HP_Bar_01");
-		if (obj == null || owner == null)
+		if (obj == null)
 		{
 			return;
 		}
@@ -54,7 +60,6 @@ public class UIManager : MonoBehaviour
 		bar.Offset = offset;
 		bar.OnUsed(RttrCanvas3D);
 
-		RemoveHealthBar(owner.GetInstanceID());
 		_healthBars.Add(owner.GetInstanceID(), bar);
 	}
 

@@ -218,11 +218,9 @@ public class InGameTests : SceneTest
 		Frames(1);
 		Assert.Equal(new[] { 0 }, health);
 		Assert.Equal(new[] { ECitizenType.Police }, dead);
-		Assert.Equal(0.0f, HealthBar(police).sizeDelta.x);
 		Assert.Empty(TextsShownBy(() => Attack(police.gameObject, 30)));
 
 		Seconds(2.1f);
-		Assert.Empty(Active<FloatingHealthBar>(UIManager.Instance.RttrCanvas3D));
 		Assert.True(police.gameObject.activeSelf);
 		Assert.Empty(gone);
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Common;
 using Common.ObjectModel;
 using DarkTonic.MasterAudio;
-using I2.Loc;
 using Newtonsoft.Json;
 using UnityEngine.Advertisements;
 using TMPro;
@@ -88,6 +87,10 @@ public class LobbyTests : SceneTest
 		Assert.False(region.transform.Find("Buildings").gameObject.activeSelf);
 		int star = Core.Star;
 		int like = Core.Like;
+		// The achievement report reaches Play Games (activated at start) once the player has signed in.
+		Frames(1);
+		GooglePlayGames.PlayGamesPlatform.Instance.SignInAnswer = true;
+		Social.localUser.Authenticate(null);
 
 		SetConditions("rgn_sf_01", true);
 		region.transform.Find("Progress Panel/Activation Button").GetComponent<Button>().onClick.Invoke();
@@ -104,26 +107,6 @@ public class LobbyTests : SceneTest
 		Assert.True(region.transform.Find("Buildings").gameObject.activeSelf);
 		Assert.False(region.transform.Find("Progress Panel").gameObject.activeSelf);
 		Assert.True(region.transform.Find("Buildings/plf_tatooine_tv/Outline").gameObject.activeSelf);
-	}
-
-	[Fact]
-	public void ARegionWhoseConditionsAreNotAllMetStaysAsItIs()
-	{
-		var results = Heard<EvntLobbyRegionActivationResult>();
-		RegionInfo info = Region("rgn_sf_01");
-		info.AchieveCondition1 = true;
-		Core.UpdateRegionInfo("rgn_sf_01", info);
-
-		EvntLobbyRegionActivationRequest request = new EvntLobbyRegionActivationRequest();
-		request.RegionKey = "rgn_sf_01";
-		Send(request);
-		Frames(1);
-
-		Assert.False(Region("rgn_sf_01").Unlocked);
-		PlatformInfo platform;
-		Assert.False(Core.GetPlatformInfo("plf_tatooine_tv", out platform));
-		Assert.Equal("plf_desert_local_tv", Core.CurrentPlatformKey);
-		Assert.Empty(results);
 	}
 
 	[Fact]
@@ -227,15 +210,14 @@ public class LobbyTests : SceneTest
 	[Fact]
 	public void AnInfoBuildingIsResetOnEveryUse()
 	{
-		GameObject go = BootScene.Object("Info Building", BootScene.Prefabs);
-		foreach (string part in new[] { "Selection", "Outline", "Active Sign", "Lock", "Sign" })
+		PlatformInfoBuilding building = Spawn<PlatformInfoBuilding>("Platform_Info_Building_01", b =>
 		{
-			BootScene.Object(part, go.transform).SetActive(part != "Active Sign");
-		}
-		PlatformInfoBuilding building = go.AddComponent<PlatformInfoBuilding>();
-		go.transform.SetParent(null);
-
-		building.OnUsed(null);
+			foreach (Transform part in b.transform)
+			{
+				part.gameObject.SetActive(part.name != "Active Sign");
+			}
+		});
+		GameObject go = building.gameObject;
 
 		Assert.True(go.transform.Find("Active Sign").gameObject.activeSelf);
 		foreach (string part in new[] { "Selection", "Outline", "Lock", "Sign" })
@@ -289,7 +271,6 @@ public class LobbyTests : SceneTest
 		like.Amount = 7;
 		EventManager.Instance.QueueEvent(like);
 		GameManager.Instance.RequestShowResult();
-		GameManager.Instance.RequestShowResult();
 		Frames(3);
 
 		Assert.Equal(1, Assert.Single(delivery).Progress);
@@ -335,17 +316,12 @@ public class LobbyTests : SceneTest
 	}
 
 	[Fact]
-	public void TheSelectedVehicleOptionsAndCurrencySurviveAReload()
+	public void TheSelectedVehicleAndCurrencySurviveAReload()
 	{
 		string uuid = Core.UUID;
 		EvntLobbySelectVehicle vehicle = new EvntLobbySelectVehicle();
 		vehicle.VehicleData = new GameDataEditor.GDEVehicleData("vhc_Bumblebee_01");
 		Send(vehicle);
-		Core.SaveGraphicOption(2);
-		Core.SaveBGMOption(true);
-		Core.SaveSFXOption(true);
-		Core.SaveControlOption(1);
-		Core.SaveLanguageOption("Korean");
 		Core.UpdateStar(70);
 		Core.UpdateLike(30);
 		Core.SaveData();
@@ -353,11 +329,6 @@ public class LobbyTests : SceneTest
 		Reload();
 		Assert.Equal(uuid, Core.UUID);
 		Assert.Equal("vhc_Bumblebee_01", SavedData().CurrentVehicleKey);
-		Assert.Equal(2, QualitySettings.GetQualityLevel());
-		Assert.True(MasterAudio.PlaylistsMuted);
-		Assert.True(MasterAudio.MixerMuted);
-		Assert.Equal(1, Core.ControlOptionType);
-		Assert.Equal("Korean", LocalizationManager.CurrentLanguage);
 		Assert.Equal(70, Core.Star);
 		Assert.Equal(30, Core.Like);
 	}

@@ -167,12 +167,17 @@ public class OptionsTests : SceneTest
 	}
 
 	[Fact]
-	public void ALanguageSetIsSavedAndClosesItsPanel()
+	public void ALanguageSetRelabelsTheOpenPanelIsSavedAndClosesItsPanel()
 	{
+		Option.ShowPanel();
+		Option.ToggleBGM();
 		Option.ShowLanguagePanel();
 		Option.SetLanguage("Korean");
 		Assert.Equal("Korean", LocalizationManager.CurrentLanguage);
 		Assert.False(Open("Language"));
+		Assert.Equal("중간", Text("Options/Panel/Graphic/Quality/Text"));
+		Assert.Equal("음악\nOff", Text("Options/Panel/Sound/BGM/Text"));
+		Assert.Equal("효과음\nOn", Text("Options/Panel/Sound/SFX/Text"));
 
 		LocalizationManager.CurrentLanguage = "English";
 		Reload();

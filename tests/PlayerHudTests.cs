@@ -74,9 +74,17 @@ public class PlayerHudTests : SceneTest
 	public void WeaponPanelShowsAsManySlotsAsTheVehiclesMaxAmmoCount()
 	{
 		Assert.Equal("----------", Slots());
-		SelectVehicle();
+		Frames(1);
 
-		// vhc_Golem_01 holds 5; a count equal to the max reads as every slot used.
+		// The vehicle picked in the lobby goes into the game: vhc_Bumblebee_01 holds 3; a count equal
+		// to the max reads as every slot used.
+		Trigger<EvntLobbySelectVehicle>(e => e.VehicleData = new GameDataEditor.GDEVehicleData("vhc_Bumblebee_01"));
+		CoreManager.Instance.StartGame();
+		Assert.Equal("vhc_Bumblebee_01", GameManager.Instance.VehicleController.DataKey);
+		Assert.Equal("UUU-------", Slots());
+
+		// vhc_Golem_01 holds 5.
+		SelectVehicle();
 		Assert.Equal("UUUUU-----", Slots());
 	}
 

@@ -185,5 +185,12 @@ public class PooledUITests : SceneTest
 
 		UIManager.Instance.RemoveHealthBar(first.GetInstanceID());
 		Assert.True(bar.gameObject.activeSelf);
+
+		// An owner whose bar went back by itself asks again and shows one.
+		second.GetComponent<EventController>().Raise(new EvntInternalDead());
+		Seconds(2.1f);
+		UIManager.Instance.CreateHealthBar(second, Vector2.zero);
+		Assert.True(bar.gameObject.activeSelf);
+		Assert.Same(second, bar.Owner);
 	}
 }

@@ -145,6 +145,10 @@ public class ShopTests : SceneTest
 			Frames(1);
 			Assert.Equal(1, _fails);
 			Assert.Single(server.Posts);
+
+			// The failed receipt leaves the shop free: the next purchase reaches the store.
+			Buy("pack_star_100");
+			Assert.Equal(2, _fails);
 		}
 	}
 

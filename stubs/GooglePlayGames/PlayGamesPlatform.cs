@@ -1,4 +1,4 @@
-// Stand-in for Google Play Games' social platform: not signed in; sign-in answers what a test says (false unless told otherwise); achievement reports and the UIs asked for are recorded.
+// Stand-in for Google Play Games' social platform: not signed in; sign-in answers what a test says (false unless told otherwise); achievement reports made while signed in and the UIs asked for are recorded.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -13,7 +13,7 @@ namespace GooglePlayGames
         /// <summary>What sign-in answers: false unless a test says otherwise.</summary>
         public bool SignInAnswer;
 
-        /// <summary>Achievement reports made, by ID, with their progress.</summary>
+        /// <summary>Achievement reports that reached Play Games while signed in, by ID, with their progress.</summary>
         public readonly Dictionary<string, double> Reports = new Dictionary<string, double>();
 
         /// <summary>How many times each UI was shown.</summary>
@@ -51,7 +51,10 @@ namespace GooglePlayGames
 
         public void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
-            Reports[achievementID] = progress;
+            if (authenticated)
+            {
+                Reports[achievementID] = progress;
+            }
             if (callback != null)
             {
                 callback(authenticated);

@@ -1,19 +1,56 @@
-// Stand-in for I2 Localization: the game's terms are read from Resources/Localization (one CSV line per term: Term,English,Korean); CurrentLanguage picks the column.
+// Stand-in for I2 Localization: the game's terms are read from Resources/Localization (one CSV line per term: Term,English,Korean); CurrentLanguage picks the column, and a change of it relocalizes the enabled Localize components.
 using System;
 using System.Collections.Generic;
+using TMPro;
 using UnityEngine;
+using UnityEngine.Events;
 
 namespace I2.Loc
 {
     public static class LocalizationManager
     {
-        public static string CurrentLanguage { get; set; } = "English";
+        private static string _currentLanguage = "English";
+
+        public static string CurrentLanguage
+        {
+            get { return _currentLanguage; }
+            set
+            {
+                if (_currentLanguage == value)
+                {
+                    return;
+                }
+                _currentLanguage = value;
+                foreach (MonoBehaviour b in Engine.Behaviours.ToArray())
+                {
+                    if (b is Localize && Engine.IsRunning(b))
+                    {
+                        ((Localize)b).OnLocalize();
+                    }
+                }
+            }
+        }
     }
 
     public class Localize : MonoBehaviour
     {
         /// <summary>The text a Localize component is about to show, for its callbacks to change.</summary>
         public static string MainTranslation { get; set; }
+
+        public string Term;
+        public UnityEvent LocalizeCallBack = new UnityEvent();
+
+        /// <summary>Shows the term's translation on this object's text, after the callback has had its say.</summary>
+        public void OnLocalize()
+        {
+            MainTranslation = ScriptLocalization.Get(Term);
+            LocalizeCallBack.Invoke();
+            TMP_Text text = GetComponent<TMP_Text>();
+            if (text != null)
+            {
+                text.text = MainTranslation;
+            }
+        }
     }
 
     public static class ScriptLocalization

@@ -262,7 +262,8 @@ namespace UnityEngine.Purchasing
             public void RestoreTransactions(Action<bool> callback)
             {
                 Restores++;
-                callback(true);
+                // Nothing was bought here: there is nothing to restore.
+                callback(false);
             }
         }
     }

@@ -7,10 +7,6 @@ namespace UnityEngine
     {
         private Dictionary<string, bool> _bools = new Dictionary<string, bool>();
         private Dictionary<string, int> _ints = new Dictionary<string, int>();
-        private Dictionary<string, float> _floats = new Dictionary<string, float>();
-
-        /// <summary>The state last asked for with Play.</summary>
-        public string PlayedState { get; private set; }
 
         public void SetTrigger(string name)
         {
@@ -42,7 +38,13 @@ namespace UnityEngine
 
         public void Play(string stateName, int layer, float normalizedTime)
         {
-            PlayedState = stateName;
+        }
+
+        /// <summary>As in Unity, deactivating the animator's object sets its parameters back to their defaults.</summary>
+        internal void ResetParameters()
+        {
+            _bools.Clear();
+            _ints.Clear();
         }
     }
 

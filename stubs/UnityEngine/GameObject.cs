@@ -297,6 +297,11 @@ namespace UnityEngine
         {
             foreach (Component c in Components.ToArray())
             {
+                Animator animator = c as Animator;
+                if ((object)animator != null)
+                {
+                    animator.ResetParameters();
+                }
                 MonoBehaviour mb = c as MonoBehaviour;
                 if ((object)mb == null || mb._destroyed)
                 {
