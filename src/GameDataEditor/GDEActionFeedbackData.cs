@@ -2,6 +2,10 @@ using System.Collections.Generic;
 
 namespace GameDataEditor
 {
+    /// <summary>
+    /// An action feedback record: the localization term of its floating title and the group that
+    /// colours it.
+    /// </summary>
     public class GDEActionFeedbackData
     {
         public string Key;

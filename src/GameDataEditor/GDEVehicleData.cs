@@ -2,6 +2,9 @@ using System.Collections.Generic;
 
 namespace GameDataEditor
 {
+    /// <summary>
+    /// A vehicle record: how much ammo the vehicle carries.
+    /// </summary>
     public class GDEVehicleData
     {
         public string Key;

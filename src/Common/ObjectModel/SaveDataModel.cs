@@ -35,12 +35,10 @@ namespace Common.ObjectModel
 		public Dictionary<string, RegionInfo> Regions = new Dictionary<string, RegionInfo>();
 
 		public List<string> OwnedSEQSets = new List<string>();
-		public List<string> CompletedAchievements = new List<string>();
 
 		public int DeliveryProgress;
 
 		// Today's daily mission.
-		public string DailyMissionKey;
 		public string DailyMissionDate;
 		public int DailyMissionTryCount;
 	}
