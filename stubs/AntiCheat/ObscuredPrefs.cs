@@ -15,11 +15,6 @@ namespace CodeStage.AntiCheat.Storage
             return PlayerPrefs.GetString(key, defaultValue);
         }
 
-        public static bool HasKey(string key)
-        {
-            return PlayerPrefs.HasKey(key);
-        }
-
         public static void Save()
         {
             PlayerPrefs.Save();

@@ -5,8 +5,6 @@ namespace UnityEngine
 {
     public struct Color
     {
-        private const float kEpsilonSquared = 9.99999944E-11f;
-
         public float r;
         public float g;
         public float b;
@@ -18,14 +16,6 @@ namespace UnityEngine
             this.g = g;
             this.b = b;
             this.a = a;
-        }
-
-        public Color(float r, float g, float b)
-        {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = 1f;
         }
 
         public static Color white
@@ -61,35 +51,6 @@ namespace UnityEngine
         public static Color gray
         {
             get { return new Color(0.5f, 0.5f, 0.5f, 1f); }
-        }
-
-        public static bool operator ==(Color lhs, Color rhs)
-        {
-            float dr = lhs.r - rhs.r;
-            float dg = lhs.g - rhs.g;
-            float db = lhs.b - rhs.b;
-            float da = lhs.a - rhs.a;
-            return dr * dr + dg * dg + db * db + da * da < kEpsilonSquared;
-        }
-
-        public static bool operator !=(Color lhs, Color rhs)
-        {
-            return !(lhs == rhs);
-        }
-
-        public static Color operator *(Color c, float f)
-        {
-            return new Color(c.r * f, c.g * f, c.b * f, c.a * f);
-        }
-
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(
-                a.r + (b.r - a.r) * t,
-                a.g + (b.g - a.g) * t,
-                a.b + (b.b - a.b) * t,
-                a.a + (b.a - a.a) * t);
         }
 
         public override bool Equals(object other)

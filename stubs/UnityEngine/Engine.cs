@@ -7,13 +7,12 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> AllObjects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> Behaviours = new List<MonoBehaviour>();
-        internal static readonly List<Object> PendingDestroy = new List<Object>();
         internal static double TimeD;
         internal static double UnscaledTimeD;
 
         /// <summary>
         /// Runs one frame: Start once before a behaviour's first Update, then Update, coroutines and
-        /// LateUpdate for active and enabled behaviours, then the destroys asked for.
+        /// LateUpdate for active and enabled behaviours.
         /// </summary>
         public static void Step(float deltaTime)
         {
@@ -58,11 +57,6 @@ namespace UnityEngine
                     b.CallMessage("LateUpdate");
                 }
             }
-            foreach (Object o in PendingDestroy.ToArray())
-            {
-                Object.DestroyImmediate(o);
-            }
-            PendingDestroy.Clear();
         }
 
         /// <summary>Runs frames of the given length until the given scaled time has passed.</summary>
@@ -89,7 +83,6 @@ namespace UnityEngine
             }
             AllObjects.Clear();
             Behaviours.Clear();
-            PendingDestroy.Clear();
             TimeD = 0.0;
             UnscaledTimeD = 0.0;
             Time.time = 0.0f;
@@ -133,6 +126,5 @@ namespace UnityEngine
         public static float unscaledTime { get; internal set; }
         public static float timeScale { get; set; } = 1.0f;
         public static int frameCount { get; internal set; }
-        public static float fixedDeltaTime { get; set; } = 0.02f;
     }
 }

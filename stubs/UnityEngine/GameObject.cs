@@ -14,10 +14,6 @@ namespace UnityEngine
         public int layer;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
@@ -56,11 +52,6 @@ namespace UnityEngine
         public bool activeInHierarchy
         {
             get { return _activeSelf && (_transform.parent == null || _transform.parent.gameObject.activeInHierarchy); }
-        }
-
-        public bool CompareTag(string value)
-        {
-            return tag == value;
         }
 
         #region Components
@@ -113,26 +104,6 @@ namespace UnityEngine
             }
         }
 
-        internal void RemoveComponent(Component c)
-        {
-            MonoBehaviour mb = c as MonoBehaviour;
-            if ((object)mb != null)
-            {
-                if (activeInHierarchy && mb.enabled && mb._awoken)
-                {
-                    mb.CallMessage("OnDisable");
-                }
-                mb.StopAllCoroutines();
-                if (mb._awoken)
-                {
-                    mb.CallMessage("OnDestroy");
-                }
-                Engine.Behaviours.Remove(mb);
-            }
-            Components.Remove(c);
-            c._destroyed = true;
-        }
-
         public T GetComponent<T>()
         {
             return (T)(object)GetComponent(typeof(T));
@@ -161,11 +132,6 @@ namespace UnityEngine
                 }
             }
             return result.ToArray();
-        }
-
-        public T GetComponentInChildren<T>()
-        {
-            return GetComponentInChildren<T>(false);
         }
 
         public T GetComponentInChildren<T>(bool includeInactive)
@@ -231,11 +197,6 @@ namespace UnityEngine
                     mb.CallMessage(methodName, value);
                 }
             }
-        }
-
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, null);
         }
 
         #endregion
@@ -316,45 +277,6 @@ namespace UnityEngine
                     child.DeactivateTree();
                 }
             }
-        }
-
-        internal void DestroyHierarchy()
-        {
-            if (_destroyed)
-            {
-                return;
-            }
-            if (activeInHierarchy)
-            {
-                DeactivateTree();
-            }
-            _transform.SetParentRaw(null);
-            DestroyTree();
-        }
-
-        private void DestroyTree()
-        {
-            while (_transform.childCount > 0)
-            {
-                GameObject child = _transform.GetChild(0).gameObject;
-                child._transform.SetParentRaw(null);
-                child.DestroyTree();
-            }
-            foreach (Component c in Components.ToArray())
-            {
-                MonoBehaviour mb = c as MonoBehaviour;
-                if ((object)mb != null)
-                {
-                    if (mb._awoken)
-                    {
-                        mb.CallMessage("OnDestroy");
-                    }
-                    Engine.Behaviours.Remove(mb);
-                }
-                c._destroyed = true;
-            }
-            Engine.AllObjects.Remove(this);
-            _destroyed = true;
         }
 
         #endregion

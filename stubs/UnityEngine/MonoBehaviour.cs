@@ -78,11 +78,6 @@ namespace UnityEngine
             return StartCoroutine(routine, null);
         }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            return StartCoroutine(methodName, null);
-        }
-
         public Coroutine StartCoroutine(string methodName, object value)
         {
             MethodInfo m = FindMethod(GetType(), methodName);
@@ -113,25 +108,6 @@ namespace UnityEngine
             foreach (Coroutine c in _coroutines.ToArray())
             {
                 if (c.MethodName == methodName)
-                {
-                    c.Stop();
-                }
-            }
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null)
-            {
-                routine.Stop();
-            }
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in _coroutines.ToArray())
-            {
-                if (c.Routine == routine)
                 {
                     c.Stop();
                 }

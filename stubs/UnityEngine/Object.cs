@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Object: identity, Unity's "destroyed equals null", Instantiate as a deep copy, Destroy and FindObjectOfType.
+// Stand-in for Unity's UnityEngine.Object: identity, Unity's "destroyed equals null", Instantiate as a deep copy and FindObjectOfType.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -60,45 +60,6 @@ namespace UnityEngine
             return !(x == y);
         }
 
-        public static implicit operator bool(Object exists)
-        {
-            return exists != null;
-        }
-
-        #region Destroy
-
-        /// <summary>Destroys at the end of the current frame, as Unity does.</summary>
-        public static void Destroy(Object obj)
-        {
-            if (obj != null)
-            {
-                Engine.PendingDestroy.Add(obj);
-            }
-        }
-
-        public static void DestroyImmediate(Object obj)
-        {
-            if (obj == null)
-            {
-                return;
-            }
-            GameObject go = obj as GameObject;
-            if (go != null)
-            {
-                go.DestroyHierarchy();
-                return;
-            }
-            Component c = obj as Component;
-            if (c != null && !(c is Transform))
-            {
-                c.gameObject.RemoveComponent(c);
-                return;
-            }
-            obj._destroyed = true;
-        }
-
-        #endregion
-
         #region Find
 
         public static Object FindObjectOfType(Type type)
@@ -130,20 +91,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original) where T : Object
         {
             return (T)Instantiate((Object)original, null, false);
-        }
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            return (T)Instantiate((Object)original, parent, false);
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            T clone = Instantiate(original);
-            GameObject go = clone as GameObject ?? (clone as Component).gameObject;
-            go.transform.position = position;
-            go.transform.rotation = rotation;
-            return clone;
         }
 
         /// <summary>

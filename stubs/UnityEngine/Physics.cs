@@ -3,9 +3,6 @@ namespace UnityEngine
 {
     public enum ForceMode
     {
-        Force,
-        Acceleration,
-        Impulse,
         VelocityChange,
     }
 
@@ -16,33 +13,13 @@ namespace UnityEngine
         public bool isKinematic;
         public bool detectCollisions = true;
 
-        public Vector3 position
+        /// <summary>Changes the velocity by the force, as ForceMode.VelocityChange does; no torque is modelled.</summary>
+        public void AddForce(Vector3 force, ForceMode mode)
         {
-            get { return transform.position; }
-            set { transform.position = value; }
+            velocity = velocity + force;
         }
 
-        /// <summary>Changes the velocity as one physics step of the given force would; no torque is modelled.</summary>
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
-        {
-            switch (mode)
-            {
-            case ForceMode.Force:
-                velocity = velocity + force * (Time.fixedDeltaTime / mass);
-                break;
-            case ForceMode.Acceleration:
-                velocity = velocity + force * Time.fixedDeltaTime;
-                break;
-            case ForceMode.Impulse:
-                velocity = velocity + force * (1.0f / mass);
-                break;
-            case ForceMode.VelocityChange:
-                velocity = velocity + force;
-                break;
-            }
-        }
-
-        public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force)
+        public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode)
         {
             AddForce(force, mode);
         }
@@ -81,29 +58,21 @@ namespace UnityEngine
 
     public struct WheelFrictionCurve
     {
-        public float extremumSlip;
-        public float extremumValue;
-        public float asymptoteSlip;
-        public float asymptoteValue;
         public float stiffness;
     }
 
     public sealed class WheelCollider : Collider
     {
-        public float radius = 0.5f;
-        public float mass = 20.0f;
         public float motorTorque;
         public float brakeTorque;
         public float steerAngle;
-        public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { extremumSlip = 0.4f, extremumValue = 1.0f, asymptoteSlip = 0.8f, asymptoteValue = 0.5f, stiffness = 1.0f };
-        public WheelFrictionCurve sidewaysFriction = new WheelFrictionCurve { extremumSlip = 0.2f, extremumValue = 1.0f, asymptoteSlip = 0.5f, asymptoteValue = 0.75f, stiffness = 1.0f };
+        public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { stiffness = 1.0f };
+        public WheelFrictionCurve sidewaysFriction = new WheelFrictionCurve { stiffness = 1.0f };
     }
 
     public struct LayerMask
     {
         private static string[] _names;
-
-        public int value;
 
         /// <summary>The layer's index in ProjectSettings/TagManager.asset; -1 for an unknown name.</summary>
         public static int NameToLayer(string layerName)

@@ -12,11 +12,6 @@ namespace UnityEngine
             generator = new System.Random(seed);
         }
 
-        public static float value
-        {
-            get { return (float)NextInclusive(); }
-        }
-
         public static float Range(float min, float max)
         {
             return (float)(min + (max - (double)min) * NextInclusive());

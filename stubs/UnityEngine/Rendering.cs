@@ -3,25 +3,18 @@ namespace UnityEngine
 {
     public class Texture2D : Object
     {
-        public readonly int width;
-        public readonly int height;
-
         public Texture2D(int width, int height)
         {
-            this.width = width;
-            this.height = height;
         }
     }
 
     public sealed class Sprite : Object
     {
         public Rect rect { get; private set; }
-        public Texture2D texture { get; private set; }
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             Sprite s = new Sprite();
-            s.texture = texture;
             s.rect = rect;
             return s;
         }
@@ -40,25 +33,16 @@ namespace UnityEngine
     public class Material : Object
     {
         public Shader shader;
-        public Color color = Color.white;
 
         public Material(Shader shader)
         {
             this.shader = shader;
-        }
-
-        public Material(Material source)
-        {
-            shader = source.shader;
-            color = source.color;
-            name = source.name;
         }
     }
 
     public class Renderer : Component
     {
         private Material[] _materials = new Material[0];
-        public bool enabled = true;
 
         /// <summary>As in Unity, the getter hands out a copy of the array: assign it back to change it.</summary>
         public Material[] materials

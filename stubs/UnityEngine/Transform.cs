@@ -184,11 +184,6 @@ namespace UnityEngine
             get { return rotation * Vector3.up; }
         }
 
-        public Vector3 right
-        {
-            get { return rotation * Vector3.right; }
-        }
-
         public Vector3 TransformPoint(Vector3 point)
         {
             return position + rotation * Vector3.Scale(lossyScale, point);
@@ -215,11 +210,6 @@ namespace UnityEngine
             {
                 rotation = Quaternion.LookRotation(direction, Vector3.up);
             }
-        }
-
-        public void LookAt(Transform target)
-        {
-            LookAt(target.position);
         }
 
         private static float Divide(float a, float b)

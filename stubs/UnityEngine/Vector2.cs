@@ -1,13 +1,10 @@
-// Stand-in for Unity's Vector2: a 2D vector/point with Unity's operators and approximate equality.
-using System;
+// Stand-in for Unity's Vector2: a 2D vector/point with Unity's operators.
 using System.Globalization;
 
 namespace UnityEngine
 {
     public struct Vector2
     {
-        private const float kEpsilonSquared = 9.99999944E-11f;
-
         public float x;
         public float y;
 
@@ -22,46 +19,9 @@ namespace UnityEngine
             get { return new Vector2(0f, 0f); }
         }
 
-        public float sqrMagnitude
-        {
-            get { return x * x + y * y; }
-        }
-
-        public float magnitude
-        {
-            get { return (float)Math.Sqrt(x * x + y * y); }
-        }
-
         public static Vector2 operator +(Vector2 a, Vector2 b)
         {
             return new Vector2(a.x + b.x, a.y + b.y);
-        }
-
-        public static Vector2 operator -(Vector2 a, Vector2 b)
-        {
-            return new Vector2(a.x - b.x, a.y - b.y);
-        }
-
-        public static Vector2 operator *(Vector2 a, float d)
-        {
-            return new Vector2(a.x * d, a.y * d);
-        }
-
-        public static Vector2 operator /(Vector2 a, float d)
-        {
-            return new Vector2(a.x / d, a.y / d);
-        }
-
-        public static bool operator ==(Vector2 lhs, Vector2 rhs)
-        {
-            float dx = lhs.x - rhs.x;
-            float dy = lhs.y - rhs.y;
-            return dx * dx + dy * dy < kEpsilonSquared;
-        }
-
-        public static bool operator !=(Vector2 lhs, Vector2 rhs)
-        {
-            return !(lhs == rhs);
         }
 
         public static implicit operator Vector3(Vector2 v)
