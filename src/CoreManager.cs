@@ -201,6 +201,10 @@ public partial class CoreManager : MonoBehaviour
             {
                 sub_info.Unlocked = true;
             }
+            else
+            {
+                return;
+            }
         }
 
         UpdateRegionInfo( e.RegionKey, sub_info );

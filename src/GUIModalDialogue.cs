@@ -289,9 +289,7 @@ public class GUIModalDialogue : MonoBehaviour
 		_dialogueQueue.RemoveAt(0);
 		_currentDialogueInfo = info;
 
-		// The type is inferred from OKAction, so an OK dialogue queued with a null action comes
-		// back as a yes/no dialogue.
-		if (info.OKAction != null)
+		if (info.Type == DialogueType.OK)
 		{
 			ShowDialogue(info.Message, info.OKAction);
 		}

@@ -33,6 +33,12 @@ public class HealthBarController : MonoBehaviour
         EventManager.Instance.AddListener<EvntPlayerUpdateHealth>(OnEvent);
     }
 
+    private void OnDestroy()
+    {
+        EventManager.Instance.RemoveListener<EvntGameSelectVehicle>(OnEvent);
+        EventManager.Instance.RemoveListener<EvntPlayerUpdateHealth>(OnEvent);
+    }
+
     private void UpdateText(int current, int max)
     {
         if (_sb == null)

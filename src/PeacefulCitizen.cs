@@ -343,7 +343,7 @@ public class PeacefulCitizen : Citizen
 
 	protected override void OnEvent(EvntGameExplosion e)
 	{
-		if (_transform == null || !MathUtility.IsInsideCircle(_transform.position, e.Position, e.Radius))
+		if (!_alive || _transform == null || !MathUtility.IsInsideCircle(_transform.position, e.Position, e.Radius))
 		{
 			return;
 		}

@@ -188,11 +188,18 @@ public class PlatformBuilding : MonoBehaviour, IPointerDownHandler, IPointerClic
 	// Only called at start by PlatformRegion scroll rect's pooling system.
 	public void OnRegionCreated()
 	{
-		// Listeners are added here and never removed in this class. Calling this more than once on
-		// the same building subscribes the handlers again.
+		// Listeners are added here and removed when the building is destroyed. Calling this more than
+		// once on the same building subscribes the handlers again.
 		EventManager.Instance.AddListener<EvntLobbyPlatformActivate>(OnEvent);
 		EventManager.Instance.AddListener<EvntLobbyPlatformSelect>(OnEvent);
 		EventManager.Instance.AddListener<EvntLobbyPlatformSelectionWindow>(OnEvent);
+	}
+
+	void OnDestroy()
+	{
+		EventManager.Instance.RemoveListener<EvntLobbyPlatformActivate>(OnEvent);
+		EventManager.Instance.RemoveListener<EvntLobbyPlatformSelect>(OnEvent);
+		EventManager.Instance.RemoveListener<EvntLobbyPlatformSelectionWindow>(OnEvent);
 	}
 
 	public void OnRegionActivated()
@@ -501,8 +508,8 @@ public class PlatformBuilding : MonoBehaviour, IPointerDownHandler, IPointerClic
 
 	void OnEvent(EvntLobbyPlatformSelectionWindow e)
 	{
-		// Opening the window refreshes lock, brand-new state and progress. Closing it only clears
-		// the selection visuals, without the animator.
+		// Opening the window refreshes lock, brand-new state and progress. Closing it clears the
+		// selection.
 		if (e.Open == true)
 		{
 			// Lock.
@@ -539,6 +546,11 @@ public class PlatformBuilding : MonoBehaviour, IPointerDownHandler, IPointerClic
 			if(_selected == true)
 			{
 				_selected = false;
+
+				if (_animator != null)
+				{
+					_animator.SetBool("Select", false);
+				}
 
 				if (_selection != null)
 				{

@@ -71,6 +71,11 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
 			_buildings.SetActive(unlocked);
 		}
 
+		if (_progressPanel != null)
+		{
+			_progressPanel.SetActive(!unlocked);
+		}
+
 		if (unlocked == true)
 		{
 			ActivateBuildings();

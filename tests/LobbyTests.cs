@@ -92,8 +92,19 @@ public class LobbyTests : SceneTest
 		GooglePlayGames.PlayGamesPlatform.Instance.SignInAnswer = true;
 		Social.localUser.Authenticate(null);
 
+		// Until the window opens, the button is on as the prefab left it: a request with conditions
+		// unmet changes nothing.
+		Button activation = region.transform.Find("Progress Panel/Activation Button").GetComponent<Button>();
+		Assert.True(activation.interactable);
+		activation.onClick.Invoke();
+		Frames(2);
+		Assert.False(Region("rgn_sf_01").Unlocked);
+		Assert.False(Platform("plf_tatooine_tv").Unlocked);
+		Assert.Equal(star, Core.Star);
+		Assert.Empty(results);
+
 		SetConditions("rgn_sf_01", true);
-		region.transform.Find("Progress Panel/Activation Button").GetComponent<Button>().onClick.Invoke();
+		activation.onClick.Invoke();
 		Frames(2);
 
 		Assert.True(Region("rgn_sf_01").Unlocked);
@@ -107,6 +118,12 @@ public class LobbyTests : SceneTest
 		Assert.True(region.transform.Find("Buildings").gameObject.activeSelf);
 		Assert.False(region.transform.Find("Progress Panel").gameObject.activeSelf);
 		Assert.True(region.transform.Find("Buildings/plf_tatooine_tv/Outline").gameObject.activeSelf);
+
+		// The same entry, reused for a locked region, shows its conditions again.
+		ObjectPoolManager.Instance.ReturnGameObject(region.gameObject);
+		region = UseRegion("Region_SF_01", "rgn_arcade_01");
+		Assert.True(region.transform.Find("Progress Panel").gameObject.activeSelf);
+		Assert.False(region.transform.Find("Buildings").gameObject.activeSelf);
 	}
 
 	[Fact]

@@ -138,6 +138,7 @@ public class LobbyUITests : SceneTest
 
 		// A question asked while the first is open waits for it.
 		modal.ShowDialogue("Quit?", () => actions.Add("yes"), () => actions.Add("no"));
+		UIManager.Instance.ShowModalPanel("Done", null);
 		Assert.Equal("Saved", root.Find("Dialogue/Question").GetComponent<TextMeshProUGUI>().text);
 
 		root.Find("Dialogue/OK Panel/OK").GetComponent<Button>().onClick.Invoke();
@@ -146,6 +147,10 @@ public class LobbyUITests : SceneTest
 		Assert.Equal("Quit?", root.Find("Dialogue/Question").GetComponent<TextMeshProUGUI>().text);
 
 		root.Find("Dialogue/YesNo Panel/YES").GetComponent<Button>().onClick.Invoke();
+		// A queued OK dialogue with no action comes back as an OK dialogue.
+		Assert.True(root.Find("Dialogue/OK Panel").gameObject.activeSelf);
+		Assert.False(root.Find("Dialogue/YesNo Panel").gameObject.activeSelf);
+		root.Find("Dialogue/OK Panel/OK").GetComponent<Button>().onClick.Invoke();
 		Assert.False(modal.IsOpenedDialogue());
 		Assert.False(root.Find("Background").gameObject.activeSelf);
 
