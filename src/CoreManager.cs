@@ -256,11 +256,11 @@ public partial class CoreManager : MonoBehaviour
 
         if( e.RegionKey.Equals( "rgn_sf_01" ) )
         {
-            Instance.CompleteAchievement( "ach_region_sf" );
+            CompleteAchievement( "ach_region_sf" );
         }
         else if( e.RegionKey.Equals( "rgn_arcade_01" ) )
         {
-            Instance.CompleteAchievement( "ach_region_arcade" );
+            CompleteAchievement( "ach_region_arcade" );
         }
 
         var evt = EventManager.Instance.GetEvent<EvntLobbyRegionActivationResult>();

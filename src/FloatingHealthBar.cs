@@ -210,7 +210,7 @@ public class FloatingHealthBar : ObjectPoolEntry
 
         // A MaxHealth of zero gives infinity or NaN here; the clamp limits the ratio to 0..1 for
         // finite values.
-        float healthGaugeRatio = Mathf.Clamp01((float)e.Health / (float)e.MaxHealth);
+        float healthGaugeRatio = Mathf.Clamp01((float)e.Health / e.MaxHealth);
         float healthGaugeWidth = _healthGaugeMaxWidth * healthGaugeRatio;
 
         _rttrHealth.sizeDelta = new Vector2(healthGaugeWidth, _rttrHealth.rect.height);

@@ -12,7 +12,7 @@ public class GUIModalDialogue : MonoBehaviour
 {
 	private struct DialogueInfo
 	{
-		public GUIModalDialogue.DialogueType Type;
+		public DialogueType Type;
 		public string Message;
 		public UnityAction YesAction;
 		public UnityAction NoAction;

@@ -302,6 +302,6 @@ public class IAPManager : MonoBehaviour, IStoreListener {
     	//won
     	string currency_code =  IgaworksUnityAOS.IgaworksUnityPluginAOS.Adbrix.Currency.KR_KRW ;
 
-        IgaworksUnityAOS.IgaworksUnityPluginAOS.Adbrix.purchase( transaction_id,  productId,  product_name,  (double)price, 1, currency_code, category);
+        IgaworksUnityAOS.IgaworksUnityPluginAOS.Adbrix.purchase( transaction_id,  productId,  product_name,  price, 1, currency_code, category);
     }
 }

@@ -147,7 +147,7 @@ public class PeacefulCitizen : Citizen
 			}
 			else
 			{
-				DebugUtility.DrawCircleGizmo(base.transform.position, 0.5f, WalkRadius, Color.yellow);
+				DebugUtility.DrawCircleGizmo(transform.position, 0.5f, WalkRadius, Color.yellow);
 			}
 		}
 	}
@@ -206,7 +206,7 @@ public class PeacefulCitizen : Citizen
 	/// </summary>
 	private void PreProcessForDead()
 	{
-		if (!(_transform == null) && !(_rb == null) && !(_collider == null))
+		if (_transform != null && _rb != null && _collider != null)
 		{
 			_alive = false;
 			_rb.isKinematic = true;
@@ -231,7 +231,7 @@ public class PeacefulCitizen : Citizen
 		{
 			SendDeadEvent(_killer);
 			GameManager.Instance.CreateEffect(_transform.position, "Citizen_Destroy_01");
-			ObjectPoolManager.Instance.ReturnGameObject(base.gameObject);
+			ObjectPoolManager.Instance.ReturnGameObject(gameObject);
 		}
 	}
 
@@ -331,7 +331,7 @@ public class PeacefulCitizen : Citizen
 
 	private void SendDeadEventInternal()
 	{
-		if (!(_ec == null))
+		if (_ec != null)
 		{
 			EvntInternalDead evnt = _ec.GetEvent<EvntInternalDead>();
 			if (evnt != null)
@@ -381,7 +381,7 @@ public class PeacefulCitizen : Citizen
 
 	protected override void OnEvent(EvntPlayerAttack e)
 	{
-		if (!(e.Target == null) && e.Target.Equals(base.gameObject) && _alive)
+		if (e.Target != null && e.Target.Equals(gameObject) && _alive)
 		{
 			if (e.HitEffectName.Length > 0)
 			{
@@ -446,7 +446,7 @@ public class PeacefulCitizen : Citizen
 
 	protected override void OnEvent(EvntVehicleCrash e)
 	{
-		if (e.Vehicle == null || e.Target == null || !e.Target.Equals(base.gameObject) || !_alive)
+		if (e.Vehicle == null || e.Target == null || !e.Target.Equals(gameObject) || !_alive)
 		{
 			return;
 		}

@@ -424,7 +424,7 @@ public class PlatformBuilding : MonoBehaviour, IPointerDownHandler, IPointerClic
 		StringBuilder progressSB = ResourceManager.Instance.StringBuilder;
 
 		// Set ratio.
-		float rawProgressRatio = (int)platformInfo.TotalViewer / (float)platformData.reward_6_threshold;
+		float rawProgressRatio = platformInfo.TotalViewer / (float)platformData.reward_6_threshold;
         float progressRatio = Mathf.Clamp01(rawProgressRatio);
 		int percentage = Mathf.FloorToInt(progressRatio * 100.0f);
 		float progressWidth = progressRatio * _kDefaultProgressGaugeWidth;

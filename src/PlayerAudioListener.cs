@@ -25,7 +25,7 @@ public class PlayerAudioListener : MonoBehaviour
 	{
 		// Detaches only in the PreOut phase of the return to the lobby, so the listener stops
 		// tracking before the vehicle is removed.
-		if (!(_listener == null) && !(_follower == null) && e.Phase == EvntGameReturnToLobbyProcess.PhaseType.PreOut)
+		if (_listener != null && _follower != null && e.Phase == EvntGameReturnToLobbyProcess.PhaseType.PreOut)
 		{
 			_follower.Target = null;
 		}
@@ -33,7 +33,7 @@ public class PlayerAudioListener : MonoBehaviour
 
 	private void OnEvent(EvntGameSelectVehicle e)
 	{
-		if (!(_listener == null) && !(_follower == null) && !(e.Vehicle == null))
+		if (_listener != null && _follower != null && e.Vehicle != null)
 		{
 			_follower.Target = e.Vehicle.transform;
 		}

@@ -66,7 +66,7 @@ public class RewardSplatter : ObjectPoolEntry
 
 	private void UpdateForSplatter()
 	{
-		if (!(_transform == null))
+		if (_transform != null)
 		{
 			_splatterTimer += Time.deltaTime;
 			// num can go past 1; clamping keeps the arc at its start height instead of dipping
@@ -108,7 +108,7 @@ public class RewardSplatter : ObjectPoolEntry
 		if (sqrMagnitude < 16f)
 		{
 			SendLikeObtainEvent();
-			ObjectPoolManager.Instance.ReturnGameObject(base.gameObject);
+			ObjectPoolManager.Instance.ReturnGameObject(gameObject);
 		}
 	}
 

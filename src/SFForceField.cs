@@ -189,7 +189,7 @@ public class SFForceField : TrapController
 
 	void SendPlayerDamageEvent()
 	{
-		EvntGameTrapDamage evt = EventManager.Instance.GetEvent<EvntGameTrapDamage>() as EvntGameTrapDamage;
+		EvntGameTrapDamage evt = EventManager.Instance.GetEvent<EvntGameTrapDamage>();
 		if(evt == null) return;
 
 		evt.DamageType = HealthType.Damage_Electric;

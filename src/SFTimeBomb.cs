@@ -91,7 +91,7 @@ public class SFTimeBomb : ObjectPoolEntry
 		
 		// Damage is queued with target type All, so the explosion applies to the player as well as
 		// vehicles.
-		EvntGameExplosion evt = EventManager.Instance.GetEvent<EvntGameExplosion>() as EvntGameExplosion;
+		EvntGameExplosion evt = EventManager.Instance.GetEvent<EvntGameExplosion>();
 		if(evt == null) return;
 
 		evt.Owner = this.gameObject;
