@@ -74,9 +74,9 @@ public class DamageText : ObjectPoolEntry
         // Projectile height y0 + v*t - g*t^2/2; with VerticalSpeed 10 and gravity 20 the peak
         // comes at t = 0.5 s, 2.5 units up.
         float verticalMovement = VerticalSpeed * _timeElapsed;
-        float gravtiyOffset = _kGravity * 0.5f * _timeElapsed * _timeElapsed;
+        float gravityOffset = _kGravity * 0.5f * _timeElapsed * _timeElapsed;
 
-        newPosition.y = verticalMovement - gravtiyOffset + _initialPosition.y;
+        newPosition.y = verticalMovement - gravityOffset + _initialPosition.y;
         _transform.position = newPosition;
     }
 
@@ -95,8 +95,8 @@ public class DamageText : ObjectPoolEntry
     {
         // Spreads popups up to 55 degrees either side of Direction so repeated hits do not stack
         // on one path.
-        float ranomAngle = Random.Range(_kMinRandomAngle, _kMaxRandomAngle);
-        Quaternion quaternion = Quaternion.AngleAxis(ranomAngle, Vector3.up);
+        float randomAngle = Random.Range(_kMinRandomAngle, _kMaxRandomAngle);
+        Quaternion quaternion = Quaternion.AngleAxis(randomAngle, Vector3.up);
 
         return quaternion * Direction.normalized;
     }

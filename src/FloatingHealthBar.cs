@@ -112,10 +112,10 @@ public class FloatingHealthBar : ObjectPoolEntry
             return;
         }
 
-        Vector2 viewportPosition = RectTransformUtility.WorldToScreenPoint(Camera.main, _trOwner.position);
+        Vector2 screenPosition = RectTransformUtility.WorldToScreenPoint(Camera.main, _trOwner.position);
         Vector2 uiPosition;
         // A null camera is the one passed for a Screen Space Overlay canvas.
-        if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(canvasRectTr, viewportPosition, null, out uiPosition))
+        if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(canvasRectTr, screenPosition, null, out uiPosition))
         {
             return;
         }

@@ -37,10 +37,10 @@ public class FloatingObjectFollower : MonoBehaviour
             return;
         }
 
-        Vector2 viewportPosition = RectTransformUtility.WorldToScreenPoint(Camera.main, targetPosition);
+        Vector2 screenPosition = RectTransformUtility.WorldToScreenPoint(Camera.main, targetPosition);
         Vector2 uiPosition = Vector2.zero;
         // A null camera is the one passed for a Screen Space Overlay canvas.
-        if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(_rttrCanvas, viewportPosition, null, out uiPosition))
+        if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(_rttrCanvas, screenPosition, null, out uiPosition))
         {
             return;
         }

@@ -25,10 +25,10 @@ public class GachaBox : ObjectPoolEntry
             _ec.AddListener<EvntInternalAnimationEvent>(OnEvent);
         }
 
-        Transform toggle = transform.Find("Mesh");
-        if (toggle != null)
+        Transform trMesh = transform.Find("Mesh");
+        if (trMesh != null)
         {
-            _animator = toggle.GetComponent<Animator>();
+            _animator = trMesh.GetComponent<Animator>();
         }
     }
  

@@ -37,7 +37,7 @@ public class HostileCitizen : Citizen
     {
         base.Update();
 
-        ProcessDisapper();
+        ProcessDisappear();
 
         if (_victims != null)
         {
@@ -92,7 +92,7 @@ public class HostileCitizen : Citizen
 
     #region Process
 
-    private void ProcessDisapper()
+    private void ProcessDisappear()
     {
         if (_transform == null)
         {

@@ -45,32 +45,32 @@ public class LobbyCameraController : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		_transform = base.transform;
-		Transform transform = _transform.Find("Garage");
-		if (transform != null)
+		_transform = transform;
+		Transform trGarage = _transform.Find("Garage");
+		if (trGarage != null)
 		{
-			_nodeGarage = new NodeInfo(transform.position, transform.rotation);
+			_nodeGarage = new NodeInfo(trGarage.position, trGarage.rotation);
 		}
-		Transform transform2 = _transform.Find("Studio");
-		if (transform2 != null)
+		Transform trStudio = _transform.Find("Studio");
+		if (trStudio != null)
 		{
-			_nodeStudio = new NodeInfo(transform2.position, transform2.rotation);
+			_nodeStudio = new NodeInfo(trStudio.position, trStudio.rotation);
 		}
 		// The Delivery node is read from the child named "Moving Mart", not "Delivery".
-		Transform transform3 = _transform.Find("Moving Mart");
-		if (transform3 != null)
+		Transform trMovingMart = _transform.Find("Moving Mart");
+		if (trMovingMart != null)
 		{
-			_nodeDelivery = new NodeInfo(transform3.position, transform3.rotation);
+			_nodeDelivery = new NodeInfo(trMovingMart.position, trMovingMart.rotation);
 		}
-		Transform transform4 = _transform.Find("Vehicle Shop");
-		if (transform4 != null)
+		Transform trVehicleShop = _transform.Find("Vehicle Shop");
+		if (trVehicleShop != null)
 		{
-			_nodeVehicleShop = new NodeInfo(transform4.position, transform4.rotation);
+			_nodeVehicleShop = new NodeInfo(trVehicleShop.position, trVehicleShop.rotation);
 		}
-		Transform transform5 = _transform.Find("Tuning Shop");
-		if (transform5 != null)
+		Transform trTuningShop = _transform.Find("Tuning Shop");
+		if (trTuningShop != null)
 		{
-			_nodeTuningShop = new NodeInfo(transform5.position, transform5.rotation);
+			_nodeTuningShop = new NodeInfo(trTuningShop.position, trTuningShop.rotation);
 		}
 	}
 

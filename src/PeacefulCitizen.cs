@@ -113,16 +113,16 @@ public class PeacefulCitizen : Citizen
 			return;
 		}
 		// Walks 2 units per second and turns 60 degrees per second.
-		float num = 2f * Time.deltaTime;
-		float maxRadiansDelta = 60f * Time.deltaTime;
-		_transform.position = Vector3.MoveTowards(_transform.position, _moveDestination, num);
+		float maxDistanceDelta = 2f * Time.deltaTime;
+		float maxDegreesDelta = 60f * Time.deltaTime;
+		_transform.position = Vector3.MoveTowards(_transform.position, _moveDestination, maxDistanceDelta);
 		Vector3 forward = _moveDestination - _transform.position;
 		// LookRotation needs a non-zero vector, so turning stops once the destination is reached
 		// exactly.
 		if (!forward.Equals(Vector3.zero))
 		{
-			Quaternion b = Quaternion.LookRotation(forward);
-			_transform.rotation = Quaternion.RotateTowards(_transform.rotation, b, maxRadiansDelta);
+			Quaternion lookRotation = Quaternion.LookRotation(forward);
+			_transform.rotation = Quaternion.RotateTowards(_transform.rotation, lookRotation, maxDegreesDelta);
 		}
 		float sqrMagnitude = (_transform.position - _moveDestination).sqrMagnitude;
 		// 0.25 is 0.5 squared, so arriving within half a unit counts as reached.
@@ -246,10 +246,10 @@ public class PeacefulCitizen : Citizen
 		Vector3 direction = info.Direction.normalized;
 		if (info.RandomDirection)
 		{
-			float f = Random.Range(0f, 360f) * Mathf.Deg2Rad;
-			direction.x = Mathf.Cos(f);
+			float angle = Random.Range(0f, 360f) * Mathf.Deg2Rad;
+			direction.x = Mathf.Cos(angle);
 			direction.y = 0f;
-			direction.z = Mathf.Sin(f);
+			direction.z = Mathf.Sin(angle);
 		}
 		Vector3 position = _transform.position;
 		position.x += direction.x * info.InitialDistance.x;
@@ -268,10 +268,10 @@ public class PeacefulCitizen : Citizen
 			// Height follows a sine arc. With a start of 10 degrees and a sweep of 95, sin runs
 			// from about 0.17 up to 1 and down to about 0.98, times the amplitude above the start
 			// height.
-			float num = Mathf.Sin((info.MaxSinAngleInDegree * ratio + info.InitialDistance.y) * Mathf.Deg2Rad);
-			num = num * amplitude + initialY;
+			float height = Mathf.Sin((info.MaxSinAngleInDegree * ratio + info.InitialDistance.y) * Mathf.Deg2Rad);
+			height = height * amplitude + initialY;
 			position.x += direction.x * Time.deltaTime * velocity;
-			position.y = num;
+			position.y = height;
 			position.z += direction.z * Time.deltaTime * velocity;
 			_transform.position = position;
 			yield return null;
@@ -315,17 +315,17 @@ public class PeacefulCitizen : Citizen
 
 	protected override void SendDeadEvent(GameObject killer)
 	{
-		EvntCitizenDead evntCitizenDead = EventManager.Instance.GetEvent<EvntCitizenDead>();
-		if (evntCitizenDead != null)
+		EvntCitizenDead evt = EventManager.Instance.GetEvent<EvntCitizenDead>();
+		if (evt != null)
 		{
-			evntCitizenDead.Type = GetCitizenType();
-			evntCitizenDead.SubTypeID = SubTypeID;
-			evntCitizenDead.Identifier = Identifier;
-			evntCitizenDead.Killer = killer;
-			evntCitizenDead.Location = _transform.position;
-			evntCitizenDead.Reward = Reward;
-			evntCitizenDead.CrimeScore = CrimeScore;
-			EventManager.Instance.QueueEvent(evntCitizenDead);
+			evt.Type = GetCitizenType();
+			evt.SubTypeID = SubTypeID;
+			evt.Identifier = Identifier;
+			evt.Killer = killer;
+			evt.Location = _transform.position;
+			evt.Reward = Reward;
+			evt.CrimeScore = CrimeScore;
+			EventManager.Instance.QueueEvent(evt);
 		}
 	}
 
@@ -333,10 +333,10 @@ public class PeacefulCitizen : Citizen
 	{
 		if (_ec != null)
 		{
-			EvntInternalDead evnt = _ec.GetEvent<EvntInternalDead>();
-			if (evnt != null)
+			EvntInternalDead evt = _ec.GetEvent<EvntInternalDead>();
+			if (evt != null)
 			{
-				_ec.Raise(evnt);
+				_ec.Raise(evt);
 			}
 		}
 	}
@@ -411,26 +411,26 @@ public class PeacefulCitizen : Citizen
 			}
 			else
 			{
-				float num = Vector3.Dot(e.AttackDirection.normalized, _transform.forward);
-				int value = 0;
-				if (num < -0.7071f)
+				float dot = Vector3.Dot(e.AttackDirection.normalized, _transform.forward);
+				int actionNumber = 0;
+				if (dot < -0.7071f)
 				{
-					value = 2;
+					actionNumber = 2;
 				}
-				else if (num < 0f)
+				else if (dot < 0f)
 				{
-					value = 0;
+					actionNumber = 0;
 				}
-				else if (num < 0.7071f)
+				else if (dot < 0.7071f)
 				{
-					value = 1;
+					actionNumber = 1;
 				}
 				else
 				{
-					value = 3;
+					actionNumber = 3;
 				}
 				_animator.SetTrigger("Knockback Damaged");
-				_animator.SetInteger("Action Number", value);
+				_animator.SetInteger("Action Number", actionNumber);
 				info.MinDistance = 1f;
 				info.MaxDistance = 1.5f;
 				info.MinOffset = -0.01f;
@@ -475,17 +475,17 @@ public class PeacefulCitizen : Citizen
 		}
 		_animator.SetTrigger("Fly Away Die");
 		_animator.SetInteger("Action Number", Random.Range(0, 3));
-		FlyAwayInfo info2 = default(FlyAwayInfo);
-		info2.RandomDirection = true;
-		info2.LookBasePosition = true;
-		info2.BasePosition = e.Vehicle.transform.position;
-		info2.InitialDistance = new Vector3(1.5f, 10f, 1.5f);
-		info2.Duration = 0.5f;
-		info2.MinAmplitude = 6f;
-		info2.MaxAmplitude = 9f;
-		info2.MaxSinAngleInDegree = 120f;
-		info2.MinVelocity = 7f;
-		info2.MaxVelocity = 10f;
-		StartCoroutine(FlyAway(info2));
+		FlyAwayInfo flyAwayInfo = default(FlyAwayInfo);
+		flyAwayInfo.RandomDirection = true;
+		flyAwayInfo.LookBasePosition = true;
+		flyAwayInfo.BasePosition = e.Vehicle.transform.position;
+		flyAwayInfo.InitialDistance = new Vector3(1.5f, 10f, 1.5f);
+		flyAwayInfo.Duration = 0.5f;
+		flyAwayInfo.MinAmplitude = 6f;
+		flyAwayInfo.MaxAmplitude = 9f;
+		flyAwayInfo.MaxSinAngleInDegree = 120f;
+		flyAwayInfo.MinVelocity = 7f;
+		flyAwayInfo.MaxVelocity = 10f;
+		StartCoroutine(FlyAway(flyAwayInfo));
 	}
 }

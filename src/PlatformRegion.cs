@@ -120,16 +120,16 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
         _progresses = new Dictionary<int, ProgressGUI>(4);
 
         // Get root panel.
-        Transform trApgressPanel = transform.Find("Progress Panel");
-        if (trApgressPanel == null)
+        Transform trProgressPanel = transform.Find("Progress Panel");
+        if (trProgressPanel == null)
         {
             return;
         }
 
-        _progressPanel = trApgressPanel.gameObject;
+        _progressPanel = trProgressPanel.gameObject;
 
         // Progress1.
-        Transform trProgress1 = trApgressPanel.Find("Progress 1");
+        Transform trProgress1 = trProgressPanel.Find("Progress 1");
         if (trProgress1 != null)
         {
             ProgressGUI gui = new ProgressGUI();
@@ -157,7 +157,7 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
         }
 
         // Progress2.
-        Transform trProgress2 = trApgressPanel.Find("Progress 2");
+        Transform trProgress2 = trProgressPanel.Find("Progress 2");
         if (trProgress2 != null)
         {
             ProgressGUI gui = new ProgressGUI();
@@ -180,7 +180,7 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
         }
 
         // Progress3.
-        Transform trProgress3 = trApgressPanel.Find("Progress 3");
+        Transform trProgress3 = trProgressPanel.Find("Progress 3");
         if (trProgress3 != null)
         {
             ProgressGUI gui = new ProgressGUI();
@@ -203,7 +203,7 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
         }
 
         // Configure activation button.
-        Transform trActivationButton = trApgressPanel.Find("Activation Button");
+        Transform trActivationButton = trProgressPanel.Find("Activation Button");
         if (trActivationButton != null)
         {
             _btnActivation = trActivationButton.GetComponent<Button>();
@@ -422,19 +422,19 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
 		
 		for (int i = 0; i < _trBuildings.childCount; ++i)
 		{
-			Transform trBuildings = _trBuildings.GetChild(i);
-			if (trBuildings == null)
+			Transform trBuilding = _trBuildings.GetChild(i);
+			if (trBuilding == null)
 			{
 				continue;
 			}
 			
-			PlatformBuilding buildings = trBuildings.GetComponent<PlatformBuilding>();
-			if (buildings == null)
+			PlatformBuilding building = trBuilding.GetComponent<PlatformBuilding>();
+			if (building == null)
 			{
 				continue;
 			}
 
-			buildings.OnRegionCreated();
+			building.OnRegionCreated();
 		}
 	}
 
@@ -447,19 +447,19 @@ public class PlatformRegion : SelectionEntry, IPointerDownHandler, IPointerClick
 
 		for (int i = 0; i < _trBuildings.childCount; ++i)
 		{
-			Transform trBuildings = _trBuildings.GetChild(i);
-			if (trBuildings == null)
+			Transform trBuilding = _trBuildings.GetChild(i);
+			if (trBuilding == null)
 			{
 				continue;
 			}
 
-			PlatformBuilding buildings = trBuildings.GetComponent<PlatformBuilding>();
-			if (buildings == null)
+			PlatformBuilding building = trBuilding.GetComponent<PlatformBuilding>();
+			if (building == null)
 			{
 				continue;
 			}
 
-			buildings.OnRegionActivated();
+			building.OnRegionActivated();
 		}
 	}
 

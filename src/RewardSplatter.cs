@@ -37,7 +37,7 @@ public class RewardSplatter : ObjectPoolEntry
 
 	private float _splatterHeight;
 
-	private Vector3 _splatterRoation;
+	private Vector3 _splatterRotation;
 
 	private float _splatterAngle;
 
@@ -61,7 +61,7 @@ public class RewardSplatter : ObjectPoolEntry
 		}
 		// Spins in both phases around a random axis. If insideUnitSphere returns a near-zero axis,
 		// the spin is barely visible.
-		_transform.RotateAround(_transform.position, _splatterRoation, Time.deltaTime * 120f);
+		_transform.RotateAround(_transform.position, _splatterRotation, Time.deltaTime * 120f);
 	}
 
 	private void UpdateForSplatter()
@@ -69,18 +69,18 @@ public class RewardSplatter : ObjectPoolEntry
 		if (_transform != null)
 		{
 			_splatterTimer += Time.deltaTime;
-			// num can go past 1; clamping keeps the arc at its start height instead of dipping
+			// ratio can go past 1; clamping keeps the arc at its start height instead of dipping
 			// below it.
-			float num = _splatterTimer / _splatterDuration;
-			float num2 = Mathf.Clamp01(num) * 180f;
+			float ratio = _splatterTimer / _splatterDuration;
+			float angle = Mathf.Clamp01(ratio) * 180f;
 			Vector3 position = _transform.position;
 			// Travels _splatterDistance units per second, so horizontal reach also grows with the
 			// duration.
 			position += _splatterDirection * (Time.deltaTime * _splatterDistance);
-			position.y = _initialHeight + Mathf.Sin(num2 * Mathf.Deg2Rad) * _splatterHeight;
+			position.y = _initialHeight + Mathf.Sin(angle * Mathf.Deg2Rad) * _splatterHeight;
 			_transform.position = position;
 			// Switches at 95% so homing begins just before the coin lands.
-			if (num > 0.95f)
+			if (ratio > 0.95f)
 			{
 				_phase = PhaseType.Absorb;
 			}
@@ -93,10 +93,10 @@ public class RewardSplatter : ObjectPoolEntry
 		// Speed starts at 20 units per second and rises by 80 units per second each second, so
 		// after one second it is about 100.
 		_acceleration += 80f * Time.deltaTime;
-		float num = 20f * Time.deltaTime;
-		num += _acceleration * Time.deltaTime;
-		Vector3 normalized = (vehiclePosition - _transform.position).normalized;
-		_transform.position += normalized * num;
+		float distance = 20f * Time.deltaTime;
+		distance += _acceleration * Time.deltaTime;
+		Vector3 direction = (vehiclePosition - _transform.position).normalized;
+		_transform.position += direction * distance;
 	}
 
 	private void CheckDestruction()
@@ -124,7 +124,7 @@ public class RewardSplatter : ObjectPoolEntry
 		_splatterDuration = Random.Range(_kMinSplatterDuration, _kMaxSplatterDuration);
 		_splatterDistance = Random.Range(_kMinSplatterDistance, _kMaxSplatterDistance);
 		_splatterHeight = Random.Range(_kMinSplatterHeight, _kMaxSplatterHeight);
-		_splatterRoation = Random.insideUnitSphere;
+		_splatterRotation = Random.insideUnitSphere;
 		_splatterAngle = Random.Range(0f, 360f);
 		_splatterDirection = Quaternion.AngleAxis(_splatterAngle, Vector3.up) * _transform.forward;
 		// Starts 1.5 to 5.5 units out along a random horizontal heading so coins do not overlap at
@@ -134,12 +134,12 @@ public class RewardSplatter : ObjectPoolEntry
 
 	private void SendLikeObtainEvent()
 	{
-		EvntGameObtainMoneyParticle evntGameObtainMoneyParticle = EventManager.Instance.GetEvent<EvntGameObtainMoneyParticle>();
-		if (evntGameObtainMoneyParticle != null)
+		EvntGameObtainMoneyParticle evt = EventManager.Instance.GetEvent<EvntGameObtainMoneyParticle>();
+		if (evt != null)
 		{
-			evntGameObtainMoneyParticle.Type = Type;
-			evntGameObtainMoneyParticle.Amount = Reward;
-			EventManager.Instance.QueueEvent(evntGameObtainMoneyParticle);
+			evt.Type = Type;
+			evt.Amount = Reward;
+			EventManager.Instance.QueueEvent(evt);
 		}
 	}
 }

@@ -17,7 +17,7 @@ public class SFLaserTower : TrapController
 	float _kMaxFireInterval;
 	float _kBulletVelocity;
 	float _kRotationSpeed;
-	float _KFireRotationCooldownTime;
+	float _kFireRotationCooldownTime;
 	
 	List<Transform> _fireHoles;
 	protected GameDataEditor.GDEProjectileData _bulletData;
@@ -68,7 +68,7 @@ public class SFLaserTower : TrapController
 			case RotationPhaseType.Cooldown:
 				// Rotation cooldown timer
 				_rotationCooldownTimer += Time.deltaTime;
-				if(_rotationCooldownTimer > _KFireRotationCooldownTime)
+				if(_rotationCooldownTimer > _kFireRotationCooldownTime)
 				{
 					_rotationCooldownTimer = 0.0f;
 					_rotationPhase = RotationPhaseType.Rotation;
@@ -97,7 +97,7 @@ public class SFLaserTower : TrapController
 			_kMaxFireInterval = _trapData.float_2;
 			_kBulletVelocity = _trapData.float_3;
 			_kRotationSpeed = _trapData.float_4;
-			_KFireRotationCooldownTime = _trapData.float_5;
+			_kFireRotationCooldownTime = _trapData.float_5;
 			_bulletData = new GameDataEditor.GDEProjectileData(_trapData.string_1);
 		}
 
