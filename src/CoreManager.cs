@@ -219,24 +219,15 @@ public partial class CoreManager : MonoBehaviour
 
         if( data.reward_1_category > 0 )
         {
-            int i_data1_cat = data.reward_1_category;
-            int i_data1_value = data.reward_1_int;
-            string s_data1_value = data.reward_1_string;
-            ProcessItemReward( i_data1_cat, i_data1_value, s_data1_value );
+            ProcessItemReward( data.reward_1_category, data.reward_1_int, data.reward_1_string );
         }
         if( data.reward_2_category > 0 )
         {
-            int i_data2_cat = data.reward_2_category;
-            int i_data2_value = data.reward_2_int;
-            string s_data2_value = data.reward_2_string;
-            ProcessItemReward( i_data2_cat, i_data2_value, s_data2_value );
+            ProcessItemReward( data.reward_2_category, data.reward_2_int, data.reward_2_string );
         }
         if( data.reward_3_category > 0 )
         {
-            int i_data3_cat = data.reward_3_category;
-            int i_data3_value = data.reward_3_int;
-            string s_data3_value = data.reward_3_string;
-            ProcessItemReward( i_data3_cat, i_data3_value, s_data3_value );
+            ProcessItemReward( data.reward_3_category, data.reward_3_int, data.reward_3_string );
         }
 
         if( !string.IsNullOrEmpty( data.seq_unlock_1 ) && !data.seq_unlock_1.Equals( "none" ) )

@@ -284,8 +284,7 @@ public class GUIBasicWeapon : MonoBehaviour
 
 			if (_gauge != null)
 			{
-				float fillAmount = Mathf.Lerp(1.0f, minFillAmount, ratio);
-				_gauge.fillAmount = fillAmount;
+				_gauge.fillAmount = Mathf.Lerp(1.0f, minFillAmount, ratio);
 			}
 
 			if (_ammoHighlight != null)

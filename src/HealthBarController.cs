@@ -66,8 +66,7 @@ public class HealthBarController : MonoBehaviour
 
         // Clamp01 keeps fillAmount in 0..1; with max 0 the division gives NaN or infinity rather
         // than throwing.
-        var f = Mathf.Clamp01((float) current / max);
-        _bar.fillAmount = f;
+        _bar.fillAmount = Mathf.Clamp01((float) current / max);
     }
 
     private void OnEvent(EvntGameSelectVehicle e)
