@@ -54,7 +54,7 @@ public class HostileCitizen : Citizen
         // 체력바 생성.
         UIManager.Instance.CreateHealthBar(gameObject, new Vector2(0.0f, 50.0f));
 
-        // These global listeners are added on every use and removed on return, so a box held in
+        // These global listeners are added on every use and removed on return, so a citizen held in
         // the pool never takes explosion or revival damage.
         EventManager.Instance.AddListener<EvntGameExplosion>(OnEvent);
         EventManager.Instance.AddListener<EvntGameRevivalProcess>(OnEvent);
